@@ -7,6 +7,9 @@ using System.Threading;
 using System.Timers;
 using PCIF.Utils;
 using Timer = System.Timers.Timer;
+#if TESTUNIT
+using SerialPort = PCIF.TestUnit.SerialPort;
+#endif
 
 namespace PCIF
 {

@@ -6,7 +6,8 @@ namespace PCIF.TestUnit
 {
     /// <summary>
     /// Stands in for a real serial port: writes go straight to a simulated tuner and its reply is
-    /// queued for reading.
+    /// queued for reading, as are the frames the tuner sends on its own while a scan or walk test
+    /// runs.
     /// </summary>
     public class SerialPort : IDisposable
     {
@@ -28,7 +29,7 @@ namespace PCIF.TestUnit
         {
             get
             {
-                if (ReceiveBuffer == null)
+                if (ReceiveBuffer == null || Clock.ElapsedMilliseconds < ReadableAt)
                     return 0;
                 return ReceiveBuffer.Length;
             }
@@ -71,7 +72,21 @@ namespace PCIF.TestUnit
         /// </summary>
         PW11CD tuner;
         byte[] ReceiveBuffer, SendBuffer;
+        /// <summary>
+        /// Guards ReceiveBuffer and the tuner, which the writer and the sample timer both use.
+        /// </summary>
+        readonly object ReceiveLock = new object();
+        System.Threading.Timer SampleTimer;
+        /// <summary>
+        /// A reply becomes readable ReplyDelay ms after the write, as over a real line.
+        /// PCInterface sets its waiting-for-ACK state only after Write returns, and takes an ACK
+        /// read before that as an error.
+        /// </summary>
+        const int ReplyDelay = 10;
+        readonly System.Diagnostics.Stopwatch Clock = System.Diagnostics.Stopwatch.StartNew();
+        long ReadableAt;
         public int WriteBufferSize = 4096;
+        public int ReadTimeout, WriteTimeout;
         SerialErrorReceivedEventHandler ErrorReceivedEvent;
         #endregion
 
@@ -99,17 +114,36 @@ namespace PCIF.TestUnit
             }
         }
         /// <summary>
-        /// Close drops the tuner, so Write after Close or before Open fails with a null reference.
+        /// Close stops the sample timer and drops the tuner, so Write after Close or before Open
+        /// fails with a null reference.
         /// </summary>
         public void Close()
         {
-            this.tuner = null;
+            if (SampleTimer != null)
+                SampleTimer.Dispose();
+            SampleTimer = null;
+            lock (ReceiveLock)
+                this.tuner = null;
             this.IsOpen = false;
         }
         public void Open()
         {
             this.tuner = new PW11CD();
+            SampleTimer = new System.Threading.Timer(SampleTimer_Tick, null, PW11CD.SampleTick, PW11CD.SampleTick);
             this.IsOpen = true;
+        }
+
+        /// <summary>
+        /// Queues what the tuner sends on its own. Nothing is queued while earlier bytes are
+        /// unread, so a sample never lands between a reply and the host's reading of it.
+        /// </summary>
+        private void SampleTimer_Tick(object state)
+        {
+            lock (ReceiveLock)
+            {
+                if (tuner != null && ReceiveBuffer.Length == 0)
+                    Enqueue(tuner.GetUnsolicited());
+            }
         }
         #endregion
 
@@ -122,22 +156,22 @@ namespace PCIF.TestUnit
         public int Read(byte[] buffer, int offset, int count)
         {
             int i;
-            // The lock object is the buffer array itself, which Resize and ReadByte replace, so
-            // later callers may lock a different object.
-            lock (ReceiveBuffer)
-                for (i = 0; i < count && i + offset < buffer.Length; i++)
+            lock (ReceiveLock)
+            {
+                for (i = 0; i < count && i + offset < buffer.Length && i < ReceiveBuffer.Length; i++)
                     buffer[i + offset] = ReceiveBuffer[i];
-            // Remaining bytes shift to the front, then the array shrinks by the number read; when
-            // nothing is queued i is 0 and the buffer stays empty.
-            for (int j = 0; j + i < ReceiveBuffer.Length; j++)
-                ReceiveBuffer[j] = ReceiveBuffer[j + i];
-            Array.Resize(ref ReceiveBuffer, ReceiveBuffer.Length - i);
+                // Remaining bytes shift to the front, then the array shrinks by the number read;
+                // when nothing is queued i is 0 and the buffer stays empty.
+                for (int j = 0; j + i < ReceiveBuffer.Length; j++)
+                    ReceiveBuffer[j] = ReceiveBuffer[j + i];
+                Array.Resize(ref ReceiveBuffer, ReceiveBuffer.Length - i);
+            }
             return i;
         }
         public byte ReadByte()
         {
             byte result;
-            lock (ReceiveBuffer)
+            lock (ReceiveLock)
             {
                 // An empty queue returns 0 instead of blocking, so a 0 byte cannot be told apart
                 // from no data.
@@ -158,15 +192,21 @@ namespace PCIF.TestUnit
             Array.Resize(ref SendBuffer, offset + count);
             for (int i = 0; i < count; i++)
                 SendBuffer[i] = buffer[i + offset];
-            byte[] temp = tuner.GetReceive(SendBuffer);
-            lock ( this.ReceiveBuffer)
+            lock (ReceiveLock)
             {
-                // The reply is appended after any unread bytes, keeping earlier replies in order.
-                int length = this.ReceiveBuffer.Length;
-                Array.Resize(ref ReceiveBuffer, ReceiveBuffer.Length + temp.Length);
-                for (int i = 0; i < temp.Length; i++)
-                    ReceiveBuffer[i + length] = temp[i];
+                byte[] temp = tuner.GetReceive(SendBuffer);
+                if (temp.Length > 0)
+                    ReadableAt = Clock.ElapsedMilliseconds + ReplyDelay;
+                Enqueue(temp);
             }
+        }
+        private void Enqueue(byte[] temp)
+        {
+            // The reply is appended after any unread bytes, keeping earlier replies in order.
+            int length = this.ReceiveBuffer.Length;
+            Array.Resize(ref ReceiveBuffer, ReceiveBuffer.Length + temp.Length);
+            for (int i = 0; i < temp.Length; i++)
+                ReceiveBuffer[i + length] = temp[i];
         }
         public void DiscardOutBuffer()
         {

@@ -61,8 +61,8 @@ namespace PW11G
                     Securities[unitNumber].Invoke(new Action(() => { Securities[unitNumber].Image = Resources.Security_OFF; }));
                     DiversityAlphas[unitNumber].Invoke(new Action(() => { DiversityAlphas[unitNumber].Text = " "; }));
                     DiversityBetas[unitNumber].Invoke(new Action(() => { DiversityBetas[unitNumber].Text = " "; }));
-                    Alphas[unitNumber].Invoke(new Action(() => { Alphas[unitNumber].Value = 0; }));
-                    Betas[unitNumber].Invoke(new Action(() => { Betas[unitNumber].Value = 0; }));
+                    Alphas[unitNumber].Invoke(new Action(() => { Alphas[unitNumber].Value = Alphas[unitNumber].Minimum; }));
+                    Betas[unitNumber].Invoke(new Action(() => { Betas[unitNumber].Value = Betas[unitNumber].Minimum; }));
                     Attenates[unitNumber].Invoke(new Action(() => { Attenates[unitNumber].Text = " "; }));
                     SignalPowers[unitNumber].Invoke(new Action(() => { SignalPowers[unitNumber].Text = " "; }));
                     SoundQualities[unitNumber].Invoke(new Action(() => { SoundQualities[unitNumber].Text = " "; }));

@@ -59,8 +59,8 @@ namespace PW11G
                     Channels[unitNumber].Invoke(new Action(() => { Channels[unitNumber].Text = " "; }));
                     SubGroups[unitNumber].Invoke(new Action(() => { SubGroups[unitNumber].Text = " "; }));
                     Securities[unitNumber].Invoke(new Action(() => { Securities[unitNumber].Image = Resources.Security_OFF; }));
-                    DiversityAlphas[unitNumber].Invoke(new Action(() => { DiversityAlphas[unitNumber].Text = " "; }));
-                    DiversityBetas[unitNumber].Invoke(new Action(() => { DiversityBetas[unitNumber].Text = " "; }));
+                    DiversityAlphas[unitNumber].Invoke(new Action(() => { DiversityAlphas[unitNumber].Text = "α"; }));
+                    DiversityBetas[unitNumber].Invoke(new Action(() => { DiversityBetas[unitNumber].Text = "β"; }));
                     Alphas[unitNumber].Invoke(new Action(() => { Alphas[unitNumber].Value = Alphas[unitNumber].Minimum; }));
                     Betas[unitNumber].Invoke(new Action(() => { Betas[unitNumber].Value = Betas[unitNumber].Minimum; }));
                     Attenates[unitNumber].Invoke(new Action(() => { Attenates[unitNumber].Text = " "; }));

@@ -1491,7 +1491,7 @@ namespace PW11G
             }
             logHourDisp = 0;
 
-            dispLevelTime = 0;
+            dispLevelTime = -1;
             dispTimeMode = DISP_60MIN;
 
             chartSpect.ChartAreas[0].CursorX.Position = 0;
@@ -1536,8 +1536,12 @@ namespace PW11G
             //フェッチ表示
             labelFreq.Visible = true;
             labelFreq.Text = "[" + (dispLevelFreq / 1000).ToString("D") + "." + (dispLevelFreq % 1000).ToString("D3") + "MHz ]";
-            // This reads listTime at dispLevelTime and assumes the selected frequency has at least
-            // one sample.
+            // Without a sample of the selected frequency the text fields are left unchanged, as in
+            // drawTimeLog.
+            if (dispLevelTime == -1)
+            {
+                return;
+            }
             selectGraph.Text = (listTime[dispLevelTime] / 600).ToString("D") + "m" + ((listTime[dispLevelTime] % 600) / 10).ToString("D2") + "s";
             rcvLevelText.Text = listLevel[dispLevelTime].ToString("D");
         }
@@ -1856,7 +1860,7 @@ namespace PW11G
                 // range used when scanning.
                 dispLevelFreq = minFreq;
                 startFreq.Text = (startFreqValue / 1000).ToString("D") + "." + (startFreqValue % 1000).ToString("D3");
-                selectGraph.Text = startFreq.Text;
+                selectGraph.Text = (dispLevelFreq / 1000).ToString("D") + "." + (dispLevelFreq % 1000).ToString("D3");
                 rcvLevelText.Text = " ";
 
                 modeButton1.Enabled = true;

@@ -29,31 +29,6 @@ namespace PW11G.Tests
         }
 
         /// <summary>
-        /// Answers ログを開く: path typed into the file dialog, Open pressed; message boxes OK'd,
-        /// their captions noted.
-        /// </summary>
-        static Timer Answer(string path, List<string> captions)
-        {
-            Timer timer = new Timer();
-            timer.Interval = 100;
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    if (form is SpectScanWindow || !form.Visible || form.AcceptButton == null)
-                        continue;
-                    if (form.ActiveControl is ComboBox)
-                        form.ActiveControl.Text = path;
-                    else
-                        captions.Add(form.Text);
-                    form.AcceptButton.PerformClick();
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        /// <summary>
         /// A 125 kHz scan over 806.000..806.250 with peak hold and log saving on the simulated
         /// tuner, stopped, then its log opened in the same window and shown over time.
         /// </summary>
@@ -102,7 +77,7 @@ namespace PW11G.Tests
                         Assert.Equal(Enumerable.Range(0, slots.Count).Select(i => times[i] + "," + slots[i] + "," + levels[i]), lines.Skip(1));
 
                         List<string> captions = new List<string>();
-                        using (Answer(file, captions))
+                        using (Ui.Answer<SpectScanWindow>(() => file, captions))
                             Press(window, "openLog");
                         Assert.Equal(new[] { "正常" }, captions);
                         Assert.Equal("スペクトラムスキャン - " + Path.GetFileName(file), window.Text);
@@ -185,7 +160,7 @@ namespace PW11G.Tests
                     {
                         window.Show();
                         List<string> captions = new List<string>();
-                        using (Answer(good, captions))
+                        using (Ui.Answer<SpectScanWindow>(() => good, captions))
                             Press(window, "openLog");
                         Assert.Equal(new[] { "正常" }, captions);
                         Assert.True(Ui.Find<RadioButton>(window, "stepButton2").Checked);
@@ -194,7 +169,7 @@ namespace PW11G.Tests
                         Assert.Equal(new[] { "805.825:50", "806:40" }, Points(chart, "最大値"));
 
                         captions.Clear();
-                        using (Answer(bad, captions))
+                        using (Ui.Answer<SpectScanWindow>(() => bad, captions))
                             Press(window, "openLog");
                         Assert.Equal(new[] { "エラー" }, captions);
                         Assert.Equal("スペクトラムスキャン", window.Text);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Threading;
@@ -60,6 +61,31 @@ namespace PW11G.Tests
                 foreach (T form in Application.OpenForms.OfType<T>().ToArray())
                     if (form.Visible && form.AcceptButton != null)
                         form.AcceptButton.PerformClick();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
+        /// Answers a window's file dialog and message boxes: the path is typed into the dialog's
+        /// name box, each AcceptButton pressed and the other dialogs' captions noted.
+        /// </summary>
+        public static System.Windows.Forms.Timer Answer<TWindow>(Func<string> path, List<string> captions) where TWindow : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 100;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (form is TWindow || !form.Visible || form.AcceptButton == null)
+                        continue;
+                    if (form.ActiveControl is ComboBox)
+                        form.ActiveControl.Text = path();
+                    else
+                        captions.Add(form.Text);
+                    form.AcceptButton.PerformClick();
+                }
             };
             timer.Start();
             return timer;

@@ -35,32 +35,6 @@ namespace PW11G.Tests
         }
 
         /// <summary>
-        /// Answers the dialogs the window opens: types the path into its file dialog (Mono's own
-        /// dialog form) and presses Open, and presses OK on the message boxes, noting their captions.
-        /// </summary>
-        static System.Windows.Forms.Timer Answer(WalkTestWindow window, Func<string> path, List<string> captions)
-        {
-            FileDialog dialog = (FileDialog)Field(window, typeof(WalkTestWindow), "openFileDialog1");
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = 50;
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    if (!form.Visible || form.AcceptButton == null)
-                        continue;
-                    if (form == Field(dialog, typeof(FileDialog), "form"))
-                        ((ComboBox)Field(dialog, typeof(FileDialog), "fileNameComboBox")).Text = path();
-                    else
-                        captions.Add(form.Text);
-                    form.AcceptButton.PerformClick();
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        /// <summary>
         /// Unit 1 with log saving, as the unit panel's button opens it: start, samples, stop;
         /// then the saved file opened in the viewer the menu opens while disconnected.
         /// </summary>
@@ -113,7 +87,7 @@ namespace PW11G.Tests
                 Ui.Run(() =>
                 {
                     using (WalkTestWindow window = new WalkTestWindow(null, 0))
-                    using (System.Windows.Forms.Timer answer = Answer(window, () => path, new List<string>()))
+                    using (System.Windows.Forms.Timer answer = Ui.Answer<WalkTestWindow>(() => path, new List<string>()))
                     {
                         window.Show();
                         Assert.False(Ui.Find<Button>(window, "startButton").Enabled);
@@ -176,7 +150,7 @@ namespace PW11G.Tests
                 Ui.Run(() =>
                 {
                     using (WalkTestWindow window = new WalkTestWindow(null, 0))
-                    using (System.Windows.Forms.Timer answer = Answer(window, () => path, captions))
+                    using (System.Windows.Forms.Timer answer = Ui.Answer<WalkTestWindow>(() => path, captions))
                     {
                         window.Show();
                         Button open = Ui.Find<Button>(window, "openLog");

@@ -22,11 +22,6 @@ namespace PW11G.Tests
         /// </summary>
         static readonly string[] Lists = { "listFirst", "listDay", "listSec", "listLevel", "listModel", "listId", "listType", "listCode1", "listCode2" };
 
-        static T Get<T>(object target, string name, Type type = null)
-        {
-            return (T)(type ?? target.GetType()).GetField(name, Private).GetValue(target);
-        }
-
         static void Call(logWindow window, string name, params object[] args)
         {
             typeof(logWindow).GetMethod(name, Private).Invoke(window, args);
@@ -37,13 +32,13 @@ namespace PW11G.Tests
         /// </summary>
         static Timer FileName(logWindow window, string dialog, string name)
         {
-            FileDialog fileDialog = Get<FileDialog>(window, dialog);
+            FileDialog fileDialog = Ui.Get<FileDialog>(window, dialog);
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                Form form = Get<Form>(fileDialog, "form", typeof(FileDialog));
+                Form form = Ui.Get<Form>(fileDialog, "form", typeof(FileDialog));
                 if (form != null && form.Visible)
-                    Get<ComboBox>(fileDialog, "fileNameComboBox", typeof(FileDialog)).Text = name;
+                    Ui.Get<ComboBox>(fileDialog, "fileNameComboBox", typeof(FileDialog)).Text = name;
             };
             timer.Start();
             return timer;
@@ -93,7 +88,7 @@ namespace PW11G.Tests
                             Assert.True(Ui.Pump(() => save.Enabled && window.Enabled, 10000));
                             Assert.True(Ui.Pump(() => !Application.OpenForms.OfType<prgBar>().Any(), 3000));
                             fetched = Rows(window);
-                            int count = Get<List<int>>(window, "listType").Count;
+                            int count = Ui.Get<List<int>>(window, "listType").Count;
                             Assert.InRange(count, 2, 5);
                             Assert.Equal(count, fetched.Count(r => !r.StartsWith("--")));
 
@@ -104,7 +99,7 @@ namespace PW11G.Tests
                             Assert.Empty(Rows(window));
                             get.PerformClick();
                             // The worker ends once the "0 entries" message has been answered.
-                            prgBar progress = Get<prgBar>(window, "dispProgress");
+                            prgBar progress = Ui.Get<prgBar>(window, "dispProgress");
                             Assert.True(Ui.Pump(() => window.Enabled && !save.Enabled && !progress.backgroundWorker1.IsBusy, 10000));
                             Assert.Empty(Rows(window));
                             window.Close();
@@ -160,12 +155,12 @@ namespace PW11G.Tests
                     Call(window, "rcvLogParam", reply);
                     Assert.True(Ui.Pump(() => Ui.Find<Button>(window, "btnLogSave").Enabled, 3000));
                     Assert.Equal(new[] { "1|258日 1時間 2分 5秒|妨害波 ユニット2" }, Rows(window));
-                    Assert.Equal(new[] { 0, 258, 3725, 3, 1, 2, 9, 3, 0x0405 }, Lists.Select(n => Get<List<int>>(window, n).Single()));
+                    Assert.Equal(new[] { 0, 258, 3725, 3, 1, 2, 9, 3, 0x0405 }, Lists.Select(n => Ui.Get<List<int>>(window, n).Single()));
 
                     Assert.Equal(Enumerable.Range(1, 11), Enum.GetValues(typeof(errType)).Cast<int>());
                     for (int i = 0; i < Lists.Length; i++)
                     {
-                        List<int> list = Get<List<int>>(window, Lists[i]);
+                        List<int> list = Ui.Get<List<int>>(window, Lists[i]);
                         list.Clear();
                         for (int type = 1; type <= 12; type++)
                             list.Add(new[] { 0, 0, 0, 0, 1, 2, type, 3, 0 }[i]);

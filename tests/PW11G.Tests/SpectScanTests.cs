@@ -12,11 +12,6 @@ namespace PW11G.Tests
 {
     public class SpectScanTests
     {
-        static T Get<T>(SpectScanWindow window, string name)
-        {
-            return (T)typeof(SpectScanWindow).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
-        }
-
         static void Press(SpectScanWindow window, string button, int times = 1)
         {
             for (int i = 0; i < times; i++)
@@ -55,7 +50,7 @@ namespace PW11G.Tests
                         Ui.Find<CheckBox>(window, "checkLog").Checked = true;
                         Button start = Ui.Find<Button>(window, "startButton");
                         start.PerformClick();
-                        List<int> slots = Get<List<int>>(window, "listFreq");
+                        List<int> slots = Ui.Get<List<int>>(window, "listFreq");
                         Assert.True(Ui.Pump(() => slots.Count >= 12, 8000));
                         start.PerformClick();
                         Ui.Pump(() => false, 500);
@@ -63,15 +58,15 @@ namespace PW11G.Tests
 
                         // Slots 10, 15, 20 in turn; peak hold keeps each one's highest level
                         // (the log lifts 20 to 21); the log has the header, then time,slot,level.
-                        List<int> times = Get<List<int>>(window, "listTime");
-                        List<int> levels = Get<List<int>>(window, "listLevel");
-                        int[] max = Get<int[]>(window, "rcvLevelMax");
+                        List<int> times = Ui.Get<List<int>>(window, "listTime");
+                        List<int> levels = Ui.Get<List<int>>(window, "listLevel");
+                        int[] max = Ui.Get<int[]>(window, "rcvLevelMax");
                         for (int i = 0; i < slots.Count; i++)
                         {
                             Assert.Equal(new[] { 10, 15, 20 }[i % 3], slots[i]);
                             Assert.True(max[slots[i]] >= levels[i] || max[slots[i]] == 20);
                         }
-                        file = Get<string>(window, "filePath");
+                        file = Ui.Get<string>(window, "filePath");
                         string[] lines = File.ReadAllLines(file);
                         Assert.Equal("#DALVITRO WT-1000D SPECTRAM SCAN", lines[0]);
                         Assert.Equal(Enumerable.Range(0, slots.Count).Select(i => times[i] + "," + slots[i] + "," + levels[i]), lines.Skip(1));

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -41,6 +42,14 @@ namespace PW11G.Tests
                 Thread.Sleep(20);
             }
             return until();
+        }
+
+        /// <summary>
+        /// A private instance field of target, declared on type (target's own type by default).
+        /// </summary>
+        public static T Get<T>(object target, string name, Type type = null)
+        {
+            return (T)(type ?? target.GetType()).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
         }
 
         public static T Find<T>(Control parent, string name) where T : Control

@@ -14,14 +14,9 @@ namespace PW11G.Tests
     /// </summary>
     public class WalkTestTests
     {
-        static object Field(object target, Type type, string name)
-        {
-            return type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-        }
-
         static List<int> List(WalkTestWindow window, string name)
         {
-            return (List<int>)Field(window, typeof(WalkTestWindow), name);
+            return Ui.Get<List<int>>(window, name);
         }
 
         /// <summary>
@@ -67,7 +62,7 @@ namespace PW11G.Tests
                             Ui.Pump(() => false, 700);
                             Assert.Equal(stopped, listTime.Count);
                             samples = Samples(window);
-                            path = (string)Field(window, typeof(WalkTestWindow), "filePath");
+                            path = Ui.Get<string>(window, "filePath");
                             window.Close();
                         }
                     });

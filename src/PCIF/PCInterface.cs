@@ -133,8 +133,7 @@ namespace PCIF
 			}
 			catch (System.IO.IOException)
 			{
-				// IO and access errors go back to the caller. Any other open failure is swallowed,
-				// and the timeout setup that follows then works on a port that is not open.
+				// Open failures go back to the caller, so no timeout is set on a port that is not open.
 				throw;
 			}
 			catch (UnauthorizedAccessException)
@@ -143,7 +142,7 @@ namespace PCIF
 			}
 			catch
 			{
-
+				throw;
 			}
 
 			//アプリだけクラッシュして送信が中断される事があるので、
@@ -350,7 +349,7 @@ namespace PCIF
 				if (this.changeFlg)
 				{
 					changeFlg = false;
-					ManagementClass searcher = new ManagementClass("Win32_SerialPort");
+					using (ManagementClass searcher = new ManagementClass("Win32_SerialPort"))
 					using (ManagementObjectCollection moToReadSerialPorts = searcher.GetInstances())
 					if (moToReadSerialPorts.Count ==0)
 					{
@@ -406,14 +405,14 @@ namespace PCIF
 		/// </summary>
 		private void SerialPortExeptionRecover()
 		{
-			// Stops all threads through Cancelled and reports the body of the message in flight.
-			// Reading currentMessage needs a message to have been sent already.
+			// Stops all threads through Cancelled and reports the body of the message in flight, or
+			// no error code when none has been sent yet.
 			if (!Aborted)
 			{
 				//in this flow is for recover, hidden the error
 				this.Cancelled = true;
 				MessageFailedEventArgs mfea = new MessageFailedEventArgs();
-				mfea.ErrorCode = currentMessage.GetBody();
+				mfea.ErrorCode = currentMessage == null ? null : currentMessage.GetBody();
 				OnMessageFailed(mfea);
 			}
 			Aborted = true;
@@ -426,8 +425,12 @@ namespace PCIF
 		/// </summary>
 		public void ClearSendBuffer()
 		{
-			// This clear does not take the lock that SendCommand uses for enqueueing.
-			CommandQueue.Clear();
+			// Takes the lock that SendCommand and the send thread use, so no Dequeue finds the
+			// queue emptied under it.
+			lock (CommandQueue)
+			{
+				CommandQueue.Clear();
+			}
 		}
 
 
@@ -615,6 +618,11 @@ namespace PCIF
             {
                 lock (CommandQueue)
                 {
+                    // ClearSendBuffer may have emptied the queue since the count check.
+                    if (CommandQueue.Count == 0)
+                    {
+                        return retryTimes;
+                    }
                     currentMessage = (Message)CommandQueue.Dequeue();
                 }
 
@@ -818,10 +826,10 @@ namespace PCIF
         private void LineClosing()
         {
             // Sends a reset frame unless the failed command was itself the reset, then stops the
-            // link and reports the failure.
+            // link and reports the failure. An error before any command also sends the reset.
             ErrorFlag = false;
 
-            if (currentMessage.Data[3] != PacketCommand.SJ2_BB_DEVICE_RESET)
+            if (currentMessage == null || currentMessage.Data[3] != PacketCommand.SJ2_BB_DEVICE_RESET)
             {
                 Message message = new Message(new byte[] { Utils.PacketCommand.SJ2_BB_DEVICE_RESET });
                 // The reported ErrorCode becomes the reset frame's data, not the command that
@@ -1026,7 +1034,13 @@ namespace PCIF
                                 // is an error, and both buffers are emptied.
                                 ErrorFlag = true;
                                 //clear receive buffer
-                                PcPort.DiscardInBuffer();
+                                try
+                                {
+                                    PcPort.DiscardInBuffer();
+                                }
+                                catch
+                                {
+                                }
                                 Array.Resize(ref currentResponse, 0);
 
                             }
@@ -1039,8 +1053,15 @@ namespace PCIF
                 {
                     if (PcPort != null)
                     {
-                        //clear receive buffer
-                        PcPort.DiscardInBuffer();
+                        //clear receive buffer; a removed or broken port is left to the send
+                        //thread's retries
+                        try
+                        {
+                            PcPort.DiscardInBuffer();
+                        }
+                        catch
+                        {
+                        }
                     }
 
                     //clear currentResponse buffer

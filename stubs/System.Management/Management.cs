@@ -5,7 +5,7 @@ using System.IO.Ports;
 
 namespace System.Management
 {
-    public class ManagementClass
+    public class ManagementClass : IDisposable
     {
         private readonly string path;
 
@@ -21,6 +21,10 @@ namespace System.Management
             for (int i = 0; i < names.Length; i++)
                 items[i] = new ManagementObject(names[i]);
             return new ManagementObjectCollection(items);
+        }
+
+        public void Dispose()
+        {
         }
     }
 

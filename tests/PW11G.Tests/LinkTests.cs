@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Threading;
 using PCIF;
 using PCIF.Utils;
@@ -53,6 +54,21 @@ namespace PW11G.Tests
                 byte[] reply = Exchange(link, new byte[] { 0x7F }, out failed);
                 Assert.Null(reply);
                 Assert.NotNull(failed);
+            }
+        }
+
+        [Fact]
+        public void PortErrorBeforeAnyCommandClosesTheLine()
+        {
+            using (PCInterface link = new PCInterface())
+            {
+                link.Open("COM1");
+                byte[] failed = null;
+                ManualResetEvent done = new ManualResetEvent(false);
+                link.MessageFailed += (s, e) => { failed = e.ErrorCode; done.Set(); };
+                typeof(PCInterface).GetMethod("PcPort_ErrorReceived", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { null, null });
+                Assert.True(done.WaitOne(3000));
+                Assert.Equal(new Message(new byte[] { PacketCommand.SJ2_BB_DEVICE_RESET }).Data, failed);
             }
         }
 

@@ -65,9 +65,8 @@ namespace PCIF.TestUnit
             result[3] = Channel;
             result[4] = SubGroup;
             result[5] = HasSecurity ? (byte)1 : (byte)0;
-            // The high part is shifted by only 4 bits, so bits 4 to 7 land in both bytes; for
-            // example 0x123 gives 0x12 and 0x23.
-            result[6] = (byte)(SecurityCode >> 4);
+            // Big-endian: bits 8 to 15, then bits 0 to 7.
+            result[6] = (byte)(SecurityCode >> 8);
             result[7] = (byte)SecurityCode;
             result[8] = AlphaLevel;
             result[9] = BetaLevel;

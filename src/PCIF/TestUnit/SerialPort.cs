@@ -187,9 +187,8 @@ namespace PCIF.TestUnit
 
 
         public void Write(byte[] buffer, int offset, int count) {
-            // The buffer is sized offset plus count, but bytes are copied from index 0, so with a
-            // nonzero offset the tail is left zero.
-            Array.Resize(ref SendBuffer, offset + count);
+            // The count bytes from offset make up the frame the tuner gets.
+            Array.Resize(ref SendBuffer, count);
             for (int i = 0; i < count; i++)
                 SendBuffer[i] = buffer[i + offset];
             lock (ReceiveLock)

@@ -37,8 +37,8 @@ namespace PW11G
         public static void app_unhandledExcept(object sender, UnhandledExceptionEventArgs e)
         {
 
-            // ObjectDisposedException is ignored; any other unhandled exception ends the
-            // application.
+            // ObjectDisposedException skips Application.Exit; any other unhandled exception asks
+            // the application to exit. Either way the runtime then ends the process.
             if (e.ExceptionObject != null && e.ExceptionObject.GetType() == typeof(ObjectDisposedException))
             {
                 return;

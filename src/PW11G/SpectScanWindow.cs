@@ -821,7 +821,7 @@ namespace PW11G
             if (rcvData.Length == 4)
             {
                 byte stepStatus = rcvData[1];
-                if ((0x01 <= stepStatus) || (stepStatus <= 0x04))
+                if ((0x01 <= stepStatus) && (stepStatus <= 0x04))
                 {
                     // Chart work is posted to the UI thread. The stopwatch is read inside the
                     // posted action, so the time recorded is when the update runs.
@@ -1298,6 +1298,11 @@ namespace PW11G
 
                 int loopCount = 0;
                 int maxLoop = listTime.Count;
+                // With no sample at all there is nothing to select.
+                if (maxLoop == 0)
+                {
+                    return;
+                }
                 while (true)
                 {
                     // The clicked minute is converted to tenths. The search takes the first sample

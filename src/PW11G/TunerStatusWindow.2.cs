@@ -232,7 +232,7 @@ namespace PW11G
                                       }));
 
             // 名称
-            TunerName = (receive[ 0 ] == 0x01)? "WT-1004D" : "WT-1002D";
+            TunerName = (receive[ 1 ] == 0x01)? "WT-1004D" : "WT-1002D";
 
             // バージョン
             TunerVersion = new byte[6];
@@ -250,8 +250,8 @@ namespace PW11G
 
             // 接続されているユニットの状態取得開始します！
             SendTunerUnitStatuses();
-            // The handler is added on every tuner information message, so a second message while
-            // connected attaches it again and each tick then runs it more than once.
+            // Detached first, so a second message or a reconnect leaves one handler per tick.
+            statusRequireTimer.Elapsed -= new ElapsedEventHandler(statusRequireTimer_Tick);
             statusRequireTimer.Elapsed += new ElapsedEventHandler(statusRequireTimer_Tick);
             statusRequireTimer.Start();	// 定期取得開始
             swTimer.Start();

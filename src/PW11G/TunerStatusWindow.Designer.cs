@@ -22,6 +22,7 @@ namespace PW11G
             logWindow logW = new logWindow(this.tuner, true);
 
             DialogResult result = logW.ShowDialog();
+            logW.Dispose();
             activeMode = true;
             restoreFunc(result);
             this.Show();
@@ -64,6 +65,7 @@ namespace PW11G
             WalkTestWindow wlkTestLogW = new WalkTestWindow(this.tuner, 0);
 
             DialogResult result = wlkTestLogW.ShowDialog();
+            wlkTestLogW.Dispose();
             this.Show();
             if (Program.debugMode == 1)
                 errWindow.Show();
@@ -87,6 +89,7 @@ namespace PW11G
             SpectScanWindow spectScanW = new SpectScanWindow(this.tuner, 0);
 
             DialogResult result = spectScanW.ShowDialog();
+            spectScanW.Dispose();
 
             this.Show();
             if (Program.debugMode == 1)

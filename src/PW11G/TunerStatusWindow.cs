@@ -336,9 +336,10 @@ namespace PW11G
         void disconnectTimer_Elapsed(Object sender, System.Timers.ElapsedEventArgs e)
         {
 
-            /* このフォームがアクティブでなければ return */
+            /* このフォームがアクティブでなければ、もう一度待ってから判定する */
             if (this != Form.ActiveForm)
             {
+                disconnectTimer.Start();
                 return;
             }
 

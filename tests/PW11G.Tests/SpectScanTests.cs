@@ -154,12 +154,17 @@ namespace PW11G.Tests
                     using (SpectScanWindow window = new SpectScanWindow(null, 0))
                     {
                         window.Show();
+                        // A click on the empty time view selects nothing.
+                        Chart chart = Ui.Find<Chart>(window, "chartSpect");
+                        Ui.Find<RadioButton>(window, "modeButton2").Checked = true;
+                        typeof(SpectScanWindow).GetMethod("chartSpect_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(window, new object[] { chart, new MouseEventArgs(MouseButtons.Left, 1, chart.Width / 2, chart.Height / 2, 0) });
+
                         List<string> captions = new List<string>();
                         using (Ui.Answer<SpectScanWindow>(() => good, captions))
                             Press(window, "openLog");
                         Assert.Equal(new[] { "正常" }, captions);
                         Assert.True(Ui.Find<RadioButton>(window, "stepButton2").Checked);
-                        Chart chart = Ui.Find<Chart>(window, "chartSpect");
                         Assert.Equal(new[] { "805.825:30", "806:40" }, Points(chart, "最小値", 1));
                         Assert.Equal(new[] { "805.825:50", "806:40" }, Points(chart, "最大値"));
 

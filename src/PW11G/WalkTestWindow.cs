@@ -1614,13 +1614,14 @@ namespace PW11G
                 this.openLog.BeginInvoke((Action)(() => { this.openLog.Enabled = true; }));
                 this.checkLog.BeginInvoke((Action)(() => { this.checkLog.Enabled = false; }));
 
-                // The handlers are removed on the UI thread by a queued call; if pcCom is null by
-                // then, the call throws on the UI thread, where the try block here does not catch
-                // it.
+                // The handlers are removed on the UI thread by a queued call; it keeps the
+                // interface in a local, because the failure handler sets pcCom to null before
+                // the call runs.
+                PCInterface tmpCom = this.pcCom;
                 this.BeginInvoke((Action)(() =>
                 {
-                    this.pcCom.MessageReceived -= tuner_OnMessageReceived;
-                    this.pcCom.MessageFailed -= tuner_OnMessageFailed;
+                    tmpCom.MessageReceived -= tuner_OnMessageReceived;
+                    tmpCom.MessageFailed -= tuner_OnMessageFailed;
                 }));
 
             }

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using PCIF;
+using PCIF.Utils;
 using Xunit;
 
 namespace PW11G.Tests
@@ -97,6 +98,48 @@ namespace PW11G.Tests
             {
                 if (path != null)
                     File.Delete(path);
+            }
+        }
+
+        /// <summary>
+        /// A link failure during a run stops it and leaves only log viewing. The failure handler
+        /// closes the interface and drops it before the UI thread runs the call it queued to
+        /// detach the window's handlers; the handlers are still detached from that interface.
+        /// (Mono keeps an exception thrown by a queued call in its IAsyncResult, so a call that
+        /// threw shows here as handlers left attached.)
+        /// </summary>
+        [Fact]
+        public void LinkFailureDuringRunStopsItAndDetachesTheWindow()
+        {
+            using (PCInterface link = new PCInterface())
+            using (System.Threading.ManualResetEvent failed = new System.Threading.ManualResetEvent(false))
+            {
+                link.Open("COM1");
+                Ui.Run(() =>
+                {
+                    using (WalkTestWindow window = new WalkTestWindow(link, 1))
+                    using (System.Windows.Forms.Timer accept = Ui.Accept<Form>())
+                    {
+                        // Added after the window's handler, so it runs once that handler returned.
+                        link.MessageFailed += (s, e) => failed.Set();
+                        window.Show();
+                        Button start = Ui.Find<Button>(window, "startButton");
+                        start.PerformClick();
+                        Assert.True(Ui.Pump(() => List(window, "listTime").Count >= 2, 8000));
+                        // The simulated tuner does not know 0x7F: three tries, then MessageFailed.
+                        Assert.True(link.SendCommand(new byte[] { 0x7F }));
+                        Assert.True(failed.WaitOne(8000));
+                        Assert.Null(Ui.Get<PCInterface>(window, "pcCom"));
+                        Ui.Pump(() => false, 1000);
+                        Assert.Null(Ui.Get<EventHandler<MessageReceivedEventArgs>>(link, "MessageReceived"));
+                        Assert.DoesNotContain(Ui.Get<EventHandler<MessageFailedEventArgs>>(link, "MessageFailed").GetInvocationList(), h => h.Target == window);
+                        Assert.Equal("開始", start.Text);
+                        Assert.False(start.Enabled);
+                        Assert.True(Ui.Find<Button>(window, "openLog").Enabled);
+                        window.Close();
+                        Assert.Equal(DialogResult.Abort, window.DialogResult);
+                    }
+                });
             }
         }
 

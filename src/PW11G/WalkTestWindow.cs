@@ -496,13 +496,16 @@ namespace PW11G
 
                         //1点目
                         var tmpT = lastRcvSec;
+                        // The previous sample's values are copied too: the last-point fields take
+                        // this sample at the end of drawChart, before the queued calls run.
+                        int tmpA = lastRcvAlpha, tmpB = lastRcvBeta, tmpD = lastRcvData, tmpS = lastRcvSync;
                         // Re-adding the previous sample at the start of a new ten-minute page
                         // makes the line begin from the last point instead of leaving a gap at the
                         // left edge.
-                        chartWalk.BeginInvoke((Action)(() => { chartWalk.Series[this.lvAlpha].Points.AddXY(tmpT, lastRcvAlpha); }));
-                        chartWalk.BeginInvoke((Action)(() => { chartWalk.Series[this.lvBeta].Points.AddXY(tmpT, lastRcvBeta); }));
-                        chartWalk.BeginInvoke((Action)(() => { chartWalk.Series[this.errData].Points.AddXY(tmpT, lastRcvData); }));
-                        chartWalk.BeginInvoke((Action)(() => { chartWalk.Series[this.errSync].Points.AddXY(tmpT, lastRcvSync); }));
+                        chartWalk.BeginInvoke((Action)(() => { chartWalk.Series[this.lvAlpha].Points.AddXY(tmpT, tmpA); }));
+                        chartWalk.BeginInvoke((Action)(() => { chartWalk.Series[this.lvBeta].Points.AddXY(tmpT, tmpB); }));
+                        chartWalk.BeginInvoke((Action)(() => { chartWalk.Series[this.errData].Points.AddXY(tmpT, tmpD); }));
+                        chartWalk.BeginInvoke((Action)(() => { chartWalk.Series[this.errSync].Points.AddXY(tmpT, tmpS); }));
                     }
                     this.rcvMin = (int)tempTime;
                     if (dispRcvLevel1.Checked == true)

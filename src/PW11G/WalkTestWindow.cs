@@ -1599,9 +1599,9 @@ namespace PW11G
                     {
                         //コントロール有効化
                         this.btnTimeBack.BeginInvoke((Action)(() => { btnTimeBack.Enabled = true; }));
-                        // This path adds 1 where the stop button subtracts 1, so at an exact
-                        // boundary such as 120 it yields 2 instead of 1.
-                        this.logHourCount = (this.lastRcvTime + 1) / 60;
+                        // Subtracting 1 as the stop button does keeps an exact hour boundary
+                        // such as 120 in the current page.
+                        this.logHourCount = (this.lastRcvTime - 1) / 60;
                         if (this.logHourCount > 7) { this.logHourCount = 7; }
                     }
                     else

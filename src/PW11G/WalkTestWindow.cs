@@ -816,13 +816,17 @@ namespace PW11G
                             // order puts sync before data, but the lists are filled by name.
                             split = txtString.Split(',');
 
-                            // int.Parse has no try block here, so a line that is not numeric, or
-                            // has fewer than five fields, throws out of the click handler.
-                            tempTime = int.Parse(split[0]);
-                            tempInt0 = int.Parse(split[1]);
-                            tempInt1 = int.Parse(split[2]);
-                            tempInt2 = int.Parse(split[3]);
-                            tempInt3 = int.Parse(split[4]);
+                            // A line that is not numeric, or has fewer than five fields, is
+                            // skipped, so the reader is still closed below.
+                            try
+                            {
+                                tempTime = int.Parse(split[0]);
+                                tempInt0 = int.Parse(split[1]);
+                                tempInt1 = int.Parse(split[2]);
+                                tempInt2 = int.Parse(split[3]);
+                                tempInt3 = int.Parse(split[4]);
+                            }
+                            catch { continue; }
                             this.listTime.Add(tempTime);
                             this.listLevelAlpha.Add(tempInt0);
                             this.listLevelBeta.Add(tempInt1);

@@ -50,8 +50,8 @@ namespace PW11G
         /// </summary>
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            // This polls every 100 ms and reports only changes. The loop ends only once the value
-            // reaches 100.
+            // This polls every 100 ms and reports only changes. The loop ends once the value
+            // reaches 100, or once the window is closed (a cancelled fetch never reaches 100).
             do
             {
                 System.Threading.Thread.Sleep(100);
@@ -67,7 +67,7 @@ namespace PW11G
                 {
                     MessageBox.Show("エラーログは0件です。", "エラーログ取得", MessageBoxButtons.OK);
                 }
-            } while (rcvValue != progressBar1.Maximum);
+            } while (rcvValue != progressBar1.Maximum && !this.IsDisposed);
         }
 
         /// <summary>

@@ -261,17 +261,24 @@ namespace PW11G
                 while ((line = sr.ReadLine()) != null)                        //ファイル終端まで繰り返し
                 {
                     // Each line must have at least ten fields of plain integers. A short or
-                    // non-numeric line throws out of Int32.Parse.
+                    // non-numeric line is skipped, so the reader is still closed below.
                     String[] items = line.Split(',');                          //「,」ごとに分割する
-                    id = Int32.Parse(items[1]);
-                    day = Int32.Parse(items[2]);
-                    sec = Int32.Parse(items[3]);
-                    level = Int32.Parse(items[4]);
-                    model = Int32.Parse(items[5]);
-                    EqId = Int32.Parse(items[6]);
-                    type = Int32.Parse(items[7]);
-                    code1 = Int32.Parse(items[8]);
-                    code2 = Int32.Parse(items[9]);
+                    try
+                    {
+                        id = Int32.Parse(items[1]);
+                        day = Int32.Parse(items[2]);
+                        sec = Int32.Parse(items[3]);
+                        level = Int32.Parse(items[4]);
+                        model = Int32.Parse(items[5]);
+                        EqId = Int32.Parse(items[6]);
+                        type = Int32.Parse(items[7]);
+                        code1 = Int32.Parse(items[8]);
+                        code2 = Int32.Parse(items[9]);
+                    }
+                    catch
+                    {
+                        continue;
+                    }
 
                     listFirst.Add(id);
                     listDay.Add(day);

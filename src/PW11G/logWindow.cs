@@ -321,6 +321,9 @@ namespace PW11G
             listCode1.Clear();
             listCode2.Clear();
             processingFlg = true;
+            // A reply still pending from a stopped fetch echoes an index other than 0, so it is
+            // dropped instead of being added to this fetch.
+            reqLogCnt = 0;
             dispProgress = new prgBar();
             dispProgress.Show(this);
 

@@ -496,13 +496,16 @@ namespace PW11G
 
                         //1点目
                         var tmpT = lastRcvSec;
+                        // The previous sample's values are copied too: the last-point fields take
+                        // this sample at the end of drawChart, before the queued calls run.
+                        int tmpA = lastRcvAlpha, tmpB = lastRcvBeta, tmpD = lastRcvData, tmpS = lastRcvSync;
                         // Re-adding the previous sample at the start of a new ten-minute page
                         // makes the line begin from the last point instead of leaving a gap at the
                         // left edge.
-                        chartWalk.BeginInvoke((Action)(() => { chartWalk.Series[this.lvAlpha].Points.AddXY(tmpT, lastRcvAlpha); }));
-                        chartWalk.BeginInvoke((Action)(() => { chartWalk.Series[this.lvBeta].Points.AddXY(tmpT, lastRcvBeta); }));
-                        chartWalk.BeginInvoke((Action)(() => { chartWalk.Series[this.errData].Points.AddXY(tmpT, lastRcvData); }));
-                        chartWalk.BeginInvoke((Action)(() => { chartWalk.Series[this.errSync].Points.AddXY(tmpT, lastRcvSync); }));
+                        chartWalk.BeginInvoke((Action)(() => { chartWalk.Series[this.lvAlpha].Points.AddXY(tmpT, tmpA); }));
+                        chartWalk.BeginInvoke((Action)(() => { chartWalk.Series[this.lvBeta].Points.AddXY(tmpT, tmpB); }));
+                        chartWalk.BeginInvoke((Action)(() => { chartWalk.Series[this.errData].Points.AddXY(tmpT, tmpD); }));
+                        chartWalk.BeginInvoke((Action)(() => { chartWalk.Series[this.errSync].Points.AddXY(tmpT, tmpS); }));
                     }
                     this.rcvMin = (int)tempTime;
                     if (dispRcvLevel1.Checked == true)
@@ -813,13 +816,17 @@ namespace PW11G
                             // order puts sync before data, but the lists are filled by name.
                             split = txtString.Split(',');
 
-                            // int.Parse has no try block here, so a line that is not numeric, or
-                            // has fewer than five fields, throws out of the click handler.
-                            tempTime = int.Parse(split[0]);
-                            tempInt0 = int.Parse(split[1]);
-                            tempInt1 = int.Parse(split[2]);
-                            tempInt2 = int.Parse(split[3]);
-                            tempInt3 = int.Parse(split[4]);
+                            // A line that is not numeric, or has fewer than five fields, is
+                            // skipped, so the reader is still closed below.
+                            try
+                            {
+                                tempTime = int.Parse(split[0]);
+                                tempInt0 = int.Parse(split[1]);
+                                tempInt1 = int.Parse(split[2]);
+                                tempInt2 = int.Parse(split[3]);
+                                tempInt3 = int.Parse(split[4]);
+                            }
+                            catch { continue; }
                             this.listTime.Add(tempTime);
                             this.listLevelAlpha.Add(tempInt0);
                             this.listLevelBeta.Add(tempInt1);
@@ -1596,9 +1603,9 @@ namespace PW11G
                     {
                         //コントロール有効化
                         this.btnTimeBack.BeginInvoke((Action)(() => { btnTimeBack.Enabled = true; }));
-                        // This path adds 1 where the stop button subtracts 1, so at an exact
-                        // boundary such as 120 it yields 2 instead of 1.
-                        this.logHourCount = (this.lastRcvTime + 1) / 60;
+                        // Subtracting 1 as the stop button does keeps an exact hour boundary
+                        // such as 120 in the current page.
+                        this.logHourCount = (this.lastRcvTime - 1) / 60;
                         if (this.logHourCount > 7) { this.logHourCount = 7; }
                     }
                     else
@@ -1614,13 +1621,14 @@ namespace PW11G
                 this.openLog.BeginInvoke((Action)(() => { this.openLog.Enabled = true; }));
                 this.checkLog.BeginInvoke((Action)(() => { this.checkLog.Enabled = false; }));
 
-                // The handlers are removed on the UI thread by a queued call; if pcCom is null by
-                // then, the call throws on the UI thread, where the try block here does not catch
-                // it.
+                // The handlers are removed on the UI thread by a queued call; it keeps the
+                // interface in a local, because the failure handler sets pcCom to null before
+                // the call runs.
+                PCInterface tmpCom = this.pcCom;
                 this.BeginInvoke((Action)(() =>
                 {
-                    this.pcCom.MessageReceived -= tuner_OnMessageReceived;
-                    this.pcCom.MessageFailed -= tuner_OnMessageFailed;
+                    tmpCom.MessageReceived -= tuner_OnMessageReceived;
+                    tmpCom.MessageFailed -= tuner_OnMessageFailed;
                 }));
 
             }

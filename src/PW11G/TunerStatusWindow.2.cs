@@ -1102,6 +1102,7 @@ namespace PW11G
             // restore steps as the other child windows.
             logWindow logWindow = new logWindow(tuner,false);
             System.Windows.Forms.DialogResult ret = logWindow.ShowDialog();
+            logWindow.Dispose();
             activeMode = true;
             Show();
             if ((Program.debugMode == 1))

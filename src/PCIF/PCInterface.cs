@@ -127,7 +127,7 @@ namespace PCIF
             {
 				// Fixed line settings of 115200 baud, 8 data bits, no parity and one stop bit. The
 				// device must use the same.
-				PcPort = new SerialPort(portName, (int)115200, Parity.None, 8, StopBits.One);
+				PcPort = new SerialPort(portName, 115200, Parity.None, 8, StopBits.One);
 				PcPort.Open();
 
 			}

@@ -10,19 +10,19 @@ namespace PCIF.Utils {
             int timeout;
             switch (command)
             {
-                case (byte)PacketCommand.SJ2_GET_ANTENNA_MODE:
-                case (byte)PacketCommand.SJ2_BB_DEVICE_RESET:
+                case PacketCommand.SJ2_GET_ANTENNA_MODE:
+                case PacketCommand.SJ2_BB_DEVICE_RESET:
                 case 0x41:
                 case 0x62:
                     timeout = 200;
                     break;
-                case (byte)PacketCommand.SJ2_GET_TUNER_STATUS:
-                case (byte)PacketCommand.SJ2_GET_TUNER_UNIT_VERSION:
-                case (byte)PacketCommand.SJ2_GET_TUNER_UNIT_STATUS1:
-                case (byte)PacketCommand.SJ2_GET_TUNER_UNIT_STATUS2:
-                case (byte)PacketCommand.SJ2_GET_TUNER_UNIT_STATUS3:
+                case PacketCommand.SJ2_GET_TUNER_STATUS:
+                case PacketCommand.SJ2_GET_TUNER_UNIT_VERSION:
+                case PacketCommand.SJ2_GET_TUNER_UNIT_STATUS1:
+                case PacketCommand.SJ2_GET_TUNER_UNIT_STATUS2:
+                case PacketCommand.SJ2_GET_TUNER_UNIT_STATUS3:
                 case 0x33:
-                case (byte)PacketCommand.PW02A_CHANNEL_SCAN:
+                case PacketCommand.PW02A_CHANNEL_SCAN:
                 case 0x50:
                 case 0x51:
                 case 0x60:
@@ -45,7 +45,7 @@ namespace PCIF.Utils {
             int times;
             switch (command)
             {
-                case (byte)PacketCommand.SJ2_GET_ANTENNA_MODE:
+                case PacketCommand.SJ2_GET_ANTENNA_MODE:
                     times = 1;
                     break;
                 default:
@@ -64,11 +64,11 @@ namespace PCIF.Utils {
             bool hasResponse;
             switch (command)
             {
-                case (byte)PacketCommand.SJ2_GET_ANTENNA_MODE:
+                case PacketCommand.SJ2_GET_ANTENNA_MODE:
                     hasResponse = true;
                     break;
-                case (byte)PacketCommand.SJ2_BB_DEVICE_RESET:
-                case (byte)PacketCommand.PW02A_CHANNEL_SCAN:
+                case PacketCommand.SJ2_BB_DEVICE_RESET:
+                case PacketCommand.PW02A_CHANNEL_SCAN:
                 case 0x41:
                 case 0x50:
                 case 0x51:

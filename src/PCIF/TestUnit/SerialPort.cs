@@ -42,25 +42,25 @@ namespace PCIF.TestUnit
         {
             add
             {
-                SerialErrorReceivedEventHandler handle = ErrorReceivedEvent;
-                SerialErrorReceivedEventHandler handle2;
+                SerialErrorReceivedEventHandler current = ErrorReceivedEvent;
+                SerialErrorReceivedEventHandler expected;
                 do
                 {
-                    handle2 = handle;
-                    SerialErrorReceivedEventHandler value2 = (SerialErrorReceivedEventHandler)Delegate.Combine(handle2, value);
-                    handle = System.Threading.Interlocked.CompareExchange(ref ErrorReceivedEvent, value2, handle2);
-                } while (handle != handle2);
+                    expected = current;
+                    SerialErrorReceivedEventHandler updated = (SerialErrorReceivedEventHandler)Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref ErrorReceivedEvent, updated, expected);
+                } while (current != expected);
             }
             remove
             {
-                SerialErrorReceivedEventHandler handle = ErrorReceivedEvent;
-                SerialErrorReceivedEventHandler handle2;
+                SerialErrorReceivedEventHandler current = ErrorReceivedEvent;
+                SerialErrorReceivedEventHandler expected;
                 do
                 {
-                    handle2 = handle;
-                    SerialErrorReceivedEventHandler value2 = (SerialErrorReceivedEventHandler)Delegate.Remove(handle2, value);
-                    handle = System.Threading.Interlocked.CompareExchange(ref ErrorReceivedEvent, value2, handle2);
-                } while (handle != handle2);
+                    expected = current;
+                    SerialErrorReceivedEventHandler updated = (SerialErrorReceivedEventHandler)Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref ErrorReceivedEvent, updated, expected);
+                } while (current != expected);
             }
         }
         #endregion

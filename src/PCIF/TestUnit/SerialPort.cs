@@ -16,7 +16,7 @@ namespace PCIF.TestUnit
         /// <summary>
         /// The port settings are ignored; the tuner only exists after Open.
         /// </summary>
-        public SerialPort(string PortName, int BaudRate, Parity parity, int bytes, StopBits stopbit)
+        public SerialPort(string PortName, int BaudRate, Parity parity, int dataBits, StopBits stopbit)
         {
             this.SendBuffer = new byte[WriteBufferSize];
             this.ReceiveBuffer = new byte[0];

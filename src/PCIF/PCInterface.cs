@@ -359,8 +359,8 @@ namespace PCIF
 					{
 						try
 						{
-							ManagementObject[] osData = new ManagementObject[moToReadSerialPorts.Count];
-							moToReadSerialPorts.CopyTo(osData, 0);
+							ManagementObject[] serialPorts = new ManagementObject[moToReadSerialPorts.Count];
+							moToReadSerialPorts.CopyTo(serialPorts, 0);
 							if( moToReadSerialPorts.Count == 0)
 							{
 								errFlg = true;
@@ -370,9 +370,9 @@ namespace PCIF
 								// Missing is assumed until a matching DeviceID is found. If the
 								// lookup throws, the previous result is kept.
 								errFlg = true;
-								for (int idx = 0; idx < osData.Length; idx++)
+								for (int idx = 0; idx < serialPorts.Length; idx++)
 								{
-										String id = (string)osData[idx].GetPropertyValue("DeviceID");
+										String id = (string)serialPorts[idx].GetPropertyValue("DeviceID");
 										if (comName == id)
 										{
 											errFlg = false;

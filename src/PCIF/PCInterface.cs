@@ -1008,22 +1008,22 @@ namespace PCIF
                             {
                                 {
                                     //other devices response normaly
-                                    int RcvSize = Message.CheckEnogh(currentResponse);
-                                    if (RcvSize < 0)
+                                    int extraSize = Message.CheckEnogh(currentResponse);
+                                    if (extraSize < 0)
                                     {
                                         //receiv again
                                         continue;
                                     }
 
-                                    byte[] temp = new byte[RcvSize];
+                                    byte[] temp = new byte[extraSize];
 
-                                    // The last RcvSize bytes are taken off and kept. The bytes
+                                    // The last extraSize bytes are taken off and kept. The bytes
                                     // before them are what is passed to STXReseived.
-                                    Array.Copy(currentResponse, currentResponse.Length - RcvSize, temp, 0, RcvSize);
-                                    Array.Resize(ref currentResponse, currentResponse.Length - RcvSize);
+                                    Array.Copy(currentResponse, currentResponse.Length - extraSize, temp, 0, extraSize);
+                                    Array.Resize(ref currentResponse, currentResponse.Length - extraSize);
 
                                     STXReseived(currentResponse);
-                                    Array.Resize(ref currentResponse, RcvSize);
+                                    Array.Resize(ref currentResponse, extraSize);
                                     currentResponse = temp;
                                 }
 

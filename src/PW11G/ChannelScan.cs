@@ -171,10 +171,10 @@ namespace PW11G
             chart.Refresh();
 
             //チューナーユニット設定
-            if ((units & 0x01) != 0) TunerUnits.Items.Add("ユニット1");
-            if ((units & 0x02) != 0) TunerUnits.Items.Add("ユニット2");
-            if ((units & 0x04) != 0) TunerUnits.Items.Add("ユニット3");
-            if ((units & 0x08) != 0) TunerUnits.Items.Add("ユニット4");
+            if ((units & Consts.TunerUnit1) != 0) TunerUnits.Items.Add("ユニット1");
+            if ((units & Consts.TunerUnit2) != 0) TunerUnits.Items.Add("ユニット2");
+            if ((units & Consts.TunerUnit3) != 0) TunerUnits.Items.Add("ユニット3");
+            if ((units & Consts.TunerUnit4) != 0) TunerUnits.Items.Add("ユニット4");
             TunerUnits.SelectedIndex = 0;
 
             //イベントハンドラ追加

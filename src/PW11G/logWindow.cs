@@ -484,15 +484,15 @@ namespace PW11G
                 // The progress is shown as reqLogCnt/getLogNum, e.g. entry 25 of 50 gives 50
                 // percent.
                 dispProgress.setValue(this.reqLogCnt, this.getLogNum);
-                listFirst.Add((int)receivedData[2]);
+                listFirst.Add(receivedData[2]);
                 // Multi-byte fields are big-endian. Bytes 3 and 4 hold the day count, for example
                 // 0x01 0x02 gives 258.
                 listDay.Add((receivedData[3] << 8) | receivedData[4]);
                 // Bytes 5 to 8 hold the seconds as a 32-bit big-endian value.
                 listSec.Add((receivedData[5] << 24) | (receivedData[6] << 16) | (receivedData[7] << 8) | receivedData[8]);
-                listLevel.Add((int)receivedData[9]);
-                listModel.Add((int)receivedData[10]);
-                listId.Add((int)receivedData[11]);
+                listLevel.Add(receivedData[9]);
+                listModel.Add(receivedData[10]);
+                listId.Add(receivedData[11]);
                 listType.Add((receivedData[12] << 8) | receivedData[13]);
                 listCode1.Add((receivedData[14] << 8) | receivedData[15]);
                 listCode2.Add((receivedData[16] << 8) | receivedData[17]);

@@ -28,7 +28,7 @@ namespace PW11G
             // The label order matches slot index 0 to 3, so entry i of tunerUnitsVersions fills
             // Slot(i+1)Version.
             TunerUnitsLabel = new Label[] { Slot1Version, Slot2Version, Slot3Version, Slot4Version };
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Consts.MaxTunerUnits; i++)
             {
                 // A null entry leaves that slot's label at its designer text of a single space.
                 if (tunerUnitsVersions[i] != null)

@@ -25,7 +25,7 @@ namespace PW11G
 
             // Each array must hold at least 4 entries, and each non-null entry at least 8 bytes; a
             // null entry leaves that unit's label blank.
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Consts.MaxTunerUnits; i++)
             {
                 if (tunerUnitsVersions[i] != null)
                 {

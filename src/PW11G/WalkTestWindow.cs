@@ -1560,8 +1560,7 @@ namespace PW11G
 		//ハードウエア変更を通知するWindowsメッセージを捕捉
 		protected override void WndProc(ref Message m)
 		{
-			int wParam = m.Msg;
-			if (wParam == WM_DEVICECHANGE)
+			if (m.Msg == WM_DEVICECHANGE)
 			{
 				// Device-change notices are passed on to the interface while it is still open.
 				if (pcCom != null) pcCom.deviceChange();

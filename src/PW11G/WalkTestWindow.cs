@@ -574,7 +574,7 @@ namespace PW11G
                 //リアルタイムでのグラフが100分以上になったら、幅を広げて表示
                 if (chartWalk.ChartAreas[this.ChartRssi].Position.Width == 80 && lastRcvTime >= 100)
                 {
-                    chartWalk.BeginInvoke((Action)(() => { chartWalk.ChartAreas[this.ChartRssi].Position.Width = (float)80.5; }));
+                    chartWalk.BeginInvoke((Action)(() => { chartWalk.ChartAreas[this.ChartRssi].Position.Width = 80.5f; }));
                 }
 
                 //ログの保存

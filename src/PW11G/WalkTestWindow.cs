@@ -1393,7 +1393,7 @@ namespace PW11G
             {
                 // During a run the hour view ends at lastRcvTime, the right edge set by the
                 // real-time scrolling.
-                int tempPosi = this.lastRcvTime / 1;
+                int tempPosi = this.lastRcvTime;
                 this.chartWalk.ChartAreas[0].AxisX.ScaleView.Position = (tempPosi - 60);
                 this.chartWalk.ChartAreas[0].AxisX.Minimum = tempPosi - 60;
                 this.chartWalk.ChartAreas[0].AxisX.Maximum = tempPosi;

@@ -948,7 +948,7 @@ namespace PW11G
             // Under one hour shows minutes and seconds, e.g. 4530 tenths gives 7m 33s; from one
             // hour it adds hours, e.g. 40000 gives 1h 6m 40s.
             if (listTime[value] < 36000) { tempTime = listTime[value] / 600; selectTime.Text = tempTime.ToString("D") + "m" + ((listTime[value] % 600) / 10).ToString("D2") + "s"; }
-            else { int tempTime1 = listTime[value] / 600; tempTime = tempTime1 / 60; int tempTime2 = tempTime1 % 60; selectTime.Text = tempTime.ToString("D") + "h" + tempTime2.ToString("D") + "m" + ((listTime[value] % 600) / 10).ToString("D2") + "s"; }
+            else { int totalMin = listTime[value] / 600; tempTime = totalMin / 60; int minOfHour = totalMin % 60; selectTime.Text = tempTime.ToString("D") + "h" + minOfHour.ToString("D") + "m" + ((listTime[value] % 600) / 10).ToString("D2") + "s"; }
             
             rcvLevelTextAlpha.Text = listLevelAlpha[value].ToString("D");
             rcvLevelTextBeta.Text = listLevelBeta[value].ToString("D");

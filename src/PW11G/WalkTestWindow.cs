@@ -710,17 +710,17 @@ namespace PW11G
         private void openLog_Click(object sender, System.EventArgs e)
         {
             //変数
-            string timeString, txtString;
+            string logPath, txtString;
             readLogComp = false;            //ログ読み込み中はフラグ解除
 
             // ログファイルを開くダイアログを表示
             System.Windows.Forms.DialogResult result = System.Windows.Forms.DialogResult.No;
-            timeString = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\DORMELIA\\WT-1000D\\WalkTest";
-            if (System.IO.Directory.Exists(timeString) == false)
+            logPath = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\DORMELIA\\WT-1000D\\WalkTest";
+            if (System.IO.Directory.Exists(logPath) == false)
             {
-                timeString = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+                logPath = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             }
-            openFileDialog1.InitialDirectory = timeString;
+            openFileDialog1.InitialDirectory = logPath;
             this.openFileDialog1.Title = "ログファイルを開く";				// ダイアログのキャプションを設定
             this.openFileDialog1.Filter = "ログファイル | *.csv";		// ログビューア用のファイルのみ選択できるように
             this.openFileDialog1.FileName = "";
@@ -732,7 +732,7 @@ namespace PW11G
             catch { }
             if (result == System.Windows.Forms.DialogResult.OK)
             {
-                timeString = this.openFileDialog1.FileName;		// 開くファイル名(フルパス)を取得
+                logPath = this.openFileDialog1.FileName;		// 開くファイル名(フルパス)を取得
 
                 // 読み込み用にファイルを開く
                 System.IO.StreamReader sreader;
@@ -740,11 +740,11 @@ namespace PW11G
                 {
                     // Opens and closes the file once to check that it can be read; if another
                     // process holds it, the click does nothing.
-                    System.IO.Stream stream = System.IO.File.OpenRead(timeString);      //排他的に開くか調べる
+                    System.IO.Stream stream = System.IO.File.OpenRead(logPath);      //排他的に開くか調べる
                     stream.Close();
                 }
                 catch { return; }
-                sreader = new System.IO.StreamReader(timeString);	// ストリームリーダを取得
+                sreader = new System.IO.StreamReader(logPath);	// ストリームリーダを取得
 
                 txtString = sreader.ReadLine();					    // ヘッダ１行を読み込み
                 if (txtString != null)

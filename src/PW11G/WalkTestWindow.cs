@@ -761,7 +761,7 @@ namespace PW11G
                         //順調
                         String[] split;
                         int tempTime= 0;
-                        int tempInt0, tempInt1, tempInt2, tempInt3;
+                        int levelA, levelB, errS, errD;
                         logHourCount = 0;
                         logHourDisp = 0;
 
@@ -821,17 +821,17 @@ namespace PW11G
                             try
                             {
                                 tempTime = int.Parse(split[0]);
-                                tempInt0 = int.Parse(split[1]);
-                                tempInt1 = int.Parse(split[2]);
-                                tempInt2 = int.Parse(split[3]);
-                                tempInt3 = int.Parse(split[4]);
+                                levelA = int.Parse(split[1]);
+                                levelB = int.Parse(split[2]);
+                                errS = int.Parse(split[3]);
+                                errD = int.Parse(split[4]);
                             }
                             catch { continue; }
                             this.listTime.Add(tempTime);
-                            this.listLevelAlpha.Add(tempInt0);
-                            this.listLevelBeta.Add(tempInt1);
-                            this.listErrData.Add(tempInt3);
-                            this.listErrSync.Add(tempInt2);
+                            this.listLevelAlpha.Add(levelA);
+                            this.listLevelBeta.Add(levelB);
+                            this.listErrData.Add(errD);
+                            this.listErrSync.Add(errS);
                         }
                         if (listTime.Count != 0)
                         {

@@ -1355,20 +1355,20 @@ namespace PW11G
             }
 
             // Rounds down to a 10-minute boundary, e.g. 37.8 minutes gives 30.
-            int tempPosi2 = (int)tempPosi / 10;
-            tempPosi2 = tempPosi2 * 10;
+            int startPosi = (int)tempPosi / 10;
+            startPosi = startPosi * 10;
 
-            if (tempPosi2 < 0) { tempPosi2 = 0; }
+            if (startPosi < 0) { startPosi = 0; }
 
-            this.chartWalk.ChartAreas[0].AxisX.ScaleView.Position = tempPosi2;
+            this.chartWalk.ChartAreas[0].AxisX.ScaleView.Position = startPosi;
             this.chartWalk.ChartAreas[0].AxisX.ScaleView.Size = 10;     //10分表示
-            this.chartWalk.ChartAreas[0].AxisX.Minimum = tempPosi2;
-            this.chartWalk.ChartAreas[0].AxisX.Maximum = tempPosi2 + 10;
-            this.chartWalk.ChartAreas[1].AxisX.Minimum = tempPosi2;
-            this.chartWalk.ChartAreas[1].AxisX.Maximum = tempPosi2 + 10;
-            this.chartWalk.ChartAreas[2].AxisX.Minimum = tempPosi2;
-            this.chartWalk.ChartAreas[2].AxisX.Maximum = tempPosi2 + 10;
-            this.disp10MinPosi = tempPosi2;
+            this.chartWalk.ChartAreas[0].AxisX.Minimum = startPosi;
+            this.chartWalk.ChartAreas[0].AxisX.Maximum = startPosi + 10;
+            this.chartWalk.ChartAreas[1].AxisX.Minimum = startPosi;
+            this.chartWalk.ChartAreas[1].AxisX.Maximum = startPosi + 10;
+            this.chartWalk.ChartAreas[2].AxisX.Minimum = startPosi;
+            this.chartWalk.ChartAreas[2].AxisX.Maximum = startPosi + 10;
+            this.disp10MinPosi = startPosi;
             this.chartWalk.ChartAreas[0].AxisX.MajorGrid.Interval = 1; //グリッドの見た目
             this.chartWalk.ChartAreas[1].AxisX.MajorGrid.Interval = 1;
             this.chartWalk.ChartAreas[2].AxisX.MajorGrid.Interval = 1;

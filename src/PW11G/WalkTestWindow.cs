@@ -574,7 +574,7 @@ namespace PW11G
                 //リアルタイムでのグラフが100分以上になったら、幅を広げて表示
                 if (chartWalk.ChartAreas[this.ChartRssi].Position.Width == 80 && lastRcvTime >= 100)
                 {
-                    chartWalk.BeginInvoke((Action)(() => { chartWalk.ChartAreas[this.ChartRssi].Position.Width = (float)80.5; }));
+                    chartWalk.BeginInvoke((Action)(() => { chartWalk.ChartAreas[this.ChartRssi].Position.Width = 80.5f; }));
                 }
 
                 //ログの保存
@@ -710,17 +710,17 @@ namespace PW11G
         private void openLog_Click(object sender, System.EventArgs e)
         {
             //変数
-            string timeString, txtString;
+            string logPath, txtString;
             readLogComp = false;            //ログ読み込み中はフラグ解除
 
             // ログファイルを開くダイアログを表示
             System.Windows.Forms.DialogResult result = System.Windows.Forms.DialogResult.No;
-            timeString = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\DORMELIA\\WT-1000D\\WalkTest";
-            if (System.IO.Directory.Exists(timeString) == false)
+            logPath = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\DORMELIA\\WT-1000D\\WalkTest";
+            if (System.IO.Directory.Exists(logPath) == false)
             {
-                timeString = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+                logPath = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             }
-            openFileDialog1.InitialDirectory = timeString;
+            openFileDialog1.InitialDirectory = logPath;
             this.openFileDialog1.Title = "ログファイルを開く";				// ダイアログのキャプションを設定
             this.openFileDialog1.Filter = "ログファイル | *.csv";		// ログビューア用のファイルのみ選択できるように
             this.openFileDialog1.FileName = "";
@@ -732,7 +732,7 @@ namespace PW11G
             catch { }
             if (result == System.Windows.Forms.DialogResult.OK)
             {
-                timeString = this.openFileDialog1.FileName;		// 開くファイル名(フルパス)を取得
+                logPath = this.openFileDialog1.FileName;		// 開くファイル名(フルパス)を取得
 
                 // 読み込み用にファイルを開く
                 System.IO.StreamReader sreader;
@@ -740,11 +740,11 @@ namespace PW11G
                 {
                     // Opens and closes the file once to check that it can be read; if another
                     // process holds it, the click does nothing.
-                    System.IO.Stream stream = System.IO.File.OpenRead(timeString);      //排他的に開くか調べる
+                    System.IO.Stream stream = System.IO.File.OpenRead(logPath);      //排他的に開くか調べる
                     stream.Close();
                 }
                 catch { return; }
-                sreader = new System.IO.StreamReader(timeString);	// ストリームリーダを取得
+                sreader = new System.IO.StreamReader(logPath);	// ストリームリーダを取得
 
                 txtString = sreader.ReadLine();					    // ヘッダ１行を読み込み
                 if (txtString != null)
@@ -761,7 +761,7 @@ namespace PW11G
                         //順調
                         String[] split;
                         int tempTime= 0;
-                        int tempInt0, tempInt1, tempInt2, tempInt3;
+                        int levelA, levelB, errS, errD;
                         logHourCount = 0;
                         logHourDisp = 0;
 
@@ -821,17 +821,17 @@ namespace PW11G
                             try
                             {
                                 tempTime = int.Parse(split[0]);
-                                tempInt0 = int.Parse(split[1]);
-                                tempInt1 = int.Parse(split[2]);
-                                tempInt2 = int.Parse(split[3]);
-                                tempInt3 = int.Parse(split[4]);
+                                levelA = int.Parse(split[1]);
+                                levelB = int.Parse(split[2]);
+                                errS = int.Parse(split[3]);
+                                errD = int.Parse(split[4]);
                             }
                             catch { continue; }
                             this.listTime.Add(tempTime);
-                            this.listLevelAlpha.Add(tempInt0);
-                            this.listLevelBeta.Add(tempInt1);
-                            this.listErrData.Add(tempInt3);
-                            this.listErrSync.Add(tempInt2);
+                            this.listLevelAlpha.Add(levelA);
+                            this.listLevelBeta.Add(levelB);
+                            this.listErrData.Add(errD);
+                            this.listErrSync.Add(errS);
                         }
                         if (listTime.Count != 0)
                         {
@@ -948,7 +948,7 @@ namespace PW11G
             // Under one hour shows minutes and seconds, e.g. 4530 tenths gives 7m 33s; from one
             // hour it adds hours, e.g. 40000 gives 1h 6m 40s.
             if (listTime[value] < 36000) { tempTime = listTime[value] / 600; selectTime.Text = tempTime.ToString("D") + "m" + ((listTime[value] % 600) / 10).ToString("D2") + "s"; }
-            else { int tempTime1 = listTime[value] / 600; tempTime = tempTime1 / 60; int tempTime2 = tempTime1 % 60; selectTime.Text = tempTime.ToString("D") + "h" + tempTime2.ToString("D") + "m" + ((listTime[value] % 600) / 10).ToString("D2") + "s"; }
+            else { int totalMin = listTime[value] / 600; tempTime = totalMin / 60; int minOfHour = totalMin % 60; selectTime.Text = tempTime.ToString("D") + "h" + minOfHour.ToString("D") + "m" + ((listTime[value] % 600) / 10).ToString("D2") + "s"; }
             
             rcvLevelTextAlpha.Text = listLevelAlpha[value].ToString("D");
             rcvLevelTextBeta.Text = listLevelBeta[value].ToString("D");
@@ -1355,20 +1355,20 @@ namespace PW11G
             }
 
             // Rounds down to a 10-minute boundary, e.g. 37.8 minutes gives 30.
-            int tempPosi2 = (int)tempPosi / 10;
-            tempPosi2 = tempPosi2 * 10;
+            int startPosi = (int)tempPosi / 10;
+            startPosi = startPosi * 10;
 
-            if (tempPosi2 < 0) { tempPosi2 = 0; }
+            if (startPosi < 0) { startPosi = 0; }
 
-            this.chartWalk.ChartAreas[0].AxisX.ScaleView.Position = tempPosi2;
+            this.chartWalk.ChartAreas[0].AxisX.ScaleView.Position = startPosi;
             this.chartWalk.ChartAreas[0].AxisX.ScaleView.Size = 10;     //10分表示
-            this.chartWalk.ChartAreas[0].AxisX.Minimum = tempPosi2;
-            this.chartWalk.ChartAreas[0].AxisX.Maximum = tempPosi2 + 10;
-            this.chartWalk.ChartAreas[1].AxisX.Minimum = tempPosi2;
-            this.chartWalk.ChartAreas[1].AxisX.Maximum = tempPosi2 + 10;
-            this.chartWalk.ChartAreas[2].AxisX.Minimum = tempPosi2;
-            this.chartWalk.ChartAreas[2].AxisX.Maximum = tempPosi2 + 10;
-            this.disp10MinPosi = tempPosi2;
+            this.chartWalk.ChartAreas[0].AxisX.Minimum = startPosi;
+            this.chartWalk.ChartAreas[0].AxisX.Maximum = startPosi + 10;
+            this.chartWalk.ChartAreas[1].AxisX.Minimum = startPosi;
+            this.chartWalk.ChartAreas[1].AxisX.Maximum = startPosi + 10;
+            this.chartWalk.ChartAreas[2].AxisX.Minimum = startPosi;
+            this.chartWalk.ChartAreas[2].AxisX.Maximum = startPosi + 10;
+            this.disp10MinPosi = startPosi;
             this.chartWalk.ChartAreas[0].AxisX.MajorGrid.Interval = 1; //グリッドの見た目
             this.chartWalk.ChartAreas[1].AxisX.MajorGrid.Interval = 1;
             this.chartWalk.ChartAreas[2].AxisX.MajorGrid.Interval = 1;
@@ -1393,7 +1393,7 @@ namespace PW11G
             {
                 // During a run the hour view ends at lastRcvTime, the right edge set by the
                 // real-time scrolling.
-                int tempPosi = this.lastRcvTime / 1;
+                int tempPosi = this.lastRcvTime;
                 this.chartWalk.ChartAreas[0].AxisX.ScaleView.Position = (tempPosi - 60);
                 this.chartWalk.ChartAreas[0].AxisX.Minimum = tempPosi - 60;
                 this.chartWalk.ChartAreas[0].AxisX.Maximum = tempPosi;
@@ -1560,8 +1560,7 @@ namespace PW11G
 		//ハードウエア変更を通知するWindowsメッセージを捕捉
 		protected override void WndProc(ref Message m)
 		{
-			int wParam = m.Msg;
-			if (wParam == WM_DEVICECHANGE)
+			if (m.Msg == WM_DEVICECHANGE)
 			{
 				// Device-change notices are passed on to the interface while it is still open.
 				if (pcCom != null) pcCom.deviceChange();

@@ -53,7 +53,7 @@ namespace PW11G
 
         private int logHourCount;
         private int logHourDisp;
-        private int disp10MicPosi;
+        private int disp10MinPosi;
 
         //グラフ表示状態
         private int lastStepMode; //0:25kHzstep 1:125kHzStep
@@ -1283,7 +1283,7 @@ namespace PW11G
                 }
                 else
                 {
-                    if (rcvFreq < disp10MicPosi || (disp10MicPosi + 10) < rcvFreq)
+                    if (rcvFreq < disp10MinPosi || (disp10MinPosi + 10) < rcvFreq)
                     {
                         return;
                     }
@@ -1978,15 +1978,15 @@ namespace PW11G
             }
             else
             {
-                disp10MicPosi += 10;
+                disp10MinPosi += 10;
                 // This uses the same last-page limit as the zoom-in handler. The hour index is
                 // recomputed so that zooming back out lands on the hour containing this page.
-                if ((logHourCount*60 + 50) <= disp10MicPosi)
+                if ((logHourCount*60 + 50) <= disp10MinPosi)
                 {
                     nextPage.Enabled = false;
                 }
                 backPage.Enabled = true;
-                logHourDisp = disp10MicPosi / 60;
+                logHourDisp = disp10MinPosi / 60;
             }
             drawTimeLog();
         }
@@ -2007,13 +2007,13 @@ namespace PW11G
             }
             else
             {
-                disp10MicPosi -= 10;
-                if (disp10MicPosi <= 0)
+                disp10MinPosi -= 10;
+                if (disp10MinPosi <= 0)
                 {
                     backPage.Enabled = false;
                 }
                 nextPage.Enabled = true;
-                logHourDisp = disp10MicPosi / 60;
+                logHourDisp = disp10MinPosi / 60;
             }
             drawTimeLog();
         }
@@ -2037,12 +2037,12 @@ namespace PW11G
             }
             else
             {
-                chartSpect.ChartAreas[0].AxisX.ScaleView.Position = disp10MicPosi;
-                chartSpect.ChartAreas[0].AxisX.Minimum = disp10MicPosi;
-                chartSpect.ChartAreas[0].AxisX.Maximum = (disp10MicPosi + 10);
+                chartSpect.ChartAreas[0].AxisX.ScaleView.Position = disp10MinPosi;
+                chartSpect.ChartAreas[0].AxisX.Minimum = disp10MinPosi;
+                chartSpect.ChartAreas[0].AxisX.Maximum = (disp10MinPosi + 10);
 
                 // In the first 10 minutes there is nothing earlier to load.
-                if (disp10MicPosi == 0)
+                if (disp10MinPosi == 0)
                 {
                     freqStart = 0;
                     freqEnd = freqStart + 9000;
@@ -2053,7 +2053,7 @@ namespace PW11G
                     // after (3000 and 12000 tenths). This lets the line run past both edges of the
                     // visible window. The first page cannot reach back, so it covers 0..15 minutes
                     // (9000).
-                    freqStart = (disp10MicPosi * 600) - 3000;
+                    freqStart = (disp10MinPosi * 600) - 3000;
                     freqEnd = freqStart + 12000;
                 }
             }
@@ -2113,7 +2113,7 @@ namespace PW11G
                         // position.
                         if (dispLevelTime == -1)
                         {
-                            if (listTime[i] > (disp10MicPosi * 600))
+                            if (listTime[i] > (disp10MinPosi * 600))
                             {
                                 dispLevelTime = i;
                             }
@@ -2173,7 +2173,7 @@ namespace PW11G
             dispTimeMode = DISP_60MIN;
             // On zoom-out the hour page is chosen from the 10-minute page that was showing, so the
             // view stays on the same stretch of time.
-            logHourDisp = disp10MicPosi / 60;
+            logHourDisp = disp10MinPosi / 60;
             // With only one hour of data, neither paging direction is offered.
             if (logHourCount == 0)
             {
@@ -2229,9 +2229,9 @@ namespace PW11G
             {
                 newPos = 0;
             }
-            disp10MicPosi = newPos;
+            disp10MinPosi = newPos;
             // Back paging is offered only when the page does not start at zero.
-            if (disp10MicPosi == 0)
+            if (disp10MinPosi == 0)
             {
                 backPage.Enabled = false;
             }
@@ -2241,7 +2241,7 @@ namespace PW11G
             }
             // In 10-minute mode the last page starts 50 minutes into the final hour. logHourCount
             // * 60 + 50 is therefore the highest page start allowed.
-            if ((logHourCount * 60 + 50) <= disp10MicPosi)
+            if ((logHourCount * 60 + 50) <= disp10MinPosi)
             {
                 nextPage.Enabled = false;
             }

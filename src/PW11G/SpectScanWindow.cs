@@ -471,21 +471,21 @@ namespace PW11G
             }
             // This converts a frequency in kHz to a slot index. For example, 806000 gives (806000
             // - 805750) / 25 = 10. A value of -1 means nothing is selected and clears the display.
-            int rcvFreq = (freq - minFreq)/ 25;
+            int freqIndex = (freq - minFreq)/ 25;
             if (readLogComp == false)
             {
                 // Live mode shows the current level and log mode shows the maximum. Negative
                 // values are not shown and leave the previous text in place.
-                if (0 <= rcvLevelNow[rcvFreq])
+                if (0 <= rcvLevelNow[freqIndex])
                 {
-                    rcvLevelText.Text = rcvLevelNow[rcvFreq].ToString("D");
+                    rcvLevelText.Text = rcvLevelNow[freqIndex].ToString("D");
                 }
             }
             else
             {
-                if (0 <= rcvLevelMax[rcvFreq])
+                if (0 <= rcvLevelMax[freqIndex])
                 {
-                    rcvLevelText.Text = rcvLevelMax[rcvFreq].ToString("D");
+                    rcvLevelText.Text = rcvLevelMax[freqIndex].ToString("D");
                 }
             }
         }
@@ -1270,7 +1270,7 @@ namespace PW11G
                     return;
                 }
 
-                int amari, tempPos;
+                int freqIndex, tempPos;
                 if (dispTimeMode == DISP_60MIN)
                 {
                     tempPos = logHourDisp * 60;
@@ -1288,9 +1288,9 @@ namespace PW11G
                         return;
                     }
                 }
-                // amari here is the slot index of the selected frequency, not a remainder. The
+                // freqIndex here is the slot index of the selected frequency, not a remainder. The
                 // time view shows only samples for that one frequency.
-                amari = (dispLevelFreq - minFreq)/25;
+                freqIndex = (dispLevelFreq - minFreq)/25;
                 rcvFreq = rcvFreq * 600;
 
                 
@@ -1309,7 +1309,7 @@ namespace PW11G
                     // of the selected frequency that comes after that time.
                     if (rcvFreq < listTime[loopCount])
                     {
-                        if (amari == listFreq[loopCount])
+                        if (freqIndex == listFreq[loopCount])
                         {
                             break;
                         }
@@ -1330,7 +1330,7 @@ namespace PW11G
                     while (true)
                     {
                         loopCount--;
-                        if (amari == listFreq[loopCount])
+                        if (freqIndex == listFreq[loopCount])
                         {
                             break;
                         }
@@ -1383,13 +1383,13 @@ namespace PW11G
                 // none earlier, the text and cursor are left unchanged.
                 if (0 < dispLevelTime)
                 {
-                    int amari = (dispLevelFreq - minFreq) / 25;
+                    int freqIndex = (dispLevelFreq - minFreq) / 25;
                     dispLevelTime--;
 
                     //配列から探す
                     for (int i = dispLevelTime; 0 <= i; i--)
                     {
-                        if (amari == listFreq[i])
+                        if (freqIndex == listFreq[i])
                         {
                             //選択時間カーソル移動
                             int tempTime = listTime[i] / 600;
@@ -1441,7 +1441,7 @@ namespace PW11G
             }
             else
             {
-                int amari = (dispLevelFreq - minFreq) / 25;
+                int freqIndex = (dispLevelFreq - minFreq) / 25;
                 // The cursor moves to the next sample of the selected frequency. If there is none
                 // later, it stays where it was.
                 if (dispLevelTime < (listTime.Count - 1))
@@ -1452,7 +1452,7 @@ namespace PW11G
 
                     for (int i = dispLevelTime; i < listTime.Count; i++)
                     {
-                        if (amari == listFreq[i])
+                        if (freqIndex == listFreq[i])
                         {
                             //選択時間カーソル移動
                             int tempTime = listTime[i] / 600;
@@ -1509,14 +1509,14 @@ namespace PW11G
             {
 
                 //グラフ追加
-                int amari = (dispLevelFreq - minFreq) / 25;
+                int freqIndex = (dispLevelFreq - minFreq) / 25;
                 // The cursor starts at the first sample of the selected frequency. It stays at -1
                 // if that frequency was never received.
                 dispLevelTime = -1;
                 double drawFreq;
                 for (int i = 0; i < listFreq.Count; i++)
                 {
-                    if (amari == listFreq[i])
+                    if (freqIndex == listFreq[i])
                     {
                         if (dispLevelTime == -1)
                         {
@@ -2022,10 +2022,10 @@ namespace PW11G
         void drawTimeLog()
         {
             int freqStart;
-            int amari;
+            int freqIndex;
             int freqEnd;
             //X軸最小最大設定
-            amari = (dispLevelFreq - minFreq) / 25;
+            freqIndex = (dispLevelFreq - minFreq) / 25;
             if (dispTimeMode == DISP_60MIN)
             {
                 chartSpect.ChartAreas[0].AxisX.ScaleView.Position = (logHourDisp * 60);
@@ -2097,7 +2097,7 @@ namespace PW11G
                 // instead of starting in mid-air.
                 if (listTime[i] < freqStart)
                 {
-                    if (amari == listFreq[i])
+                    if (freqIndex == listFreq[i])
                     {
                         areaOk = 1;
                         drawFreq = listTime[i] / 600.0;
@@ -2106,7 +2106,7 @@ namespace PW11G
                 }
                 if ((freqStart < listTime[i]) && (listTime[i] <= freqEnd))
                 {
-                    if (amari == listFreq[i])
+                    if (freqIndex == listFreq[i])
                     {
                         // After paging, dispLevelTime is -1 only if it was reset earlier. In that
                         // case the first sample after the page start becomes the new cursor
@@ -2134,7 +2134,7 @@ namespace PW11G
                 // single point is enough to carry the line out past the right edge.
                 if ((freqEnd < listTime[i]))
                 {
-                    if (amari == listFreq[i])
+                    if (freqIndex == listFreq[i])
                     {
                         drawFreq = listTime[i] / 600.0;
                         chartSpect.Series[lvGraph].Points.AddXY(drawFreq, listLevel[i]);

@@ -1513,7 +1513,7 @@ namespace PW11G
                 // The cursor starts at the first sample of the selected frequency. It stays at -1
                 // if that frequency was never received.
                 dispLevelTime = -1;
-                double drawFreq;
+                double drawTime;
                 for (int i = 0; i < listFreq.Count; i++)
                 {
                     if (freqIndex == listFreq[i])
@@ -1522,8 +1522,8 @@ namespace PW11G
                         {
                             dispLevelTime = i;
                         }
-                        drawFreq = listTime[i] / 600.0;
-                        chartSpect.Series[lvGraph].Points.AddXY(drawFreq, listLevel[i]);
+                        drawTime = listTime[i] / 600.0;
+                        chartSpect.Series[lvGraph].Points.AddXY(drawTime, listLevel[i]);
                     }
                 }
 
@@ -2021,9 +2021,9 @@ namespace PW11G
         //ログ表示
         void drawTimeLog()
         {
-            int freqStart;
+            int timeStart;
             int freqIndex;
-            int freqEnd;
+            int timeEnd;
             //X軸最小最大設定
             freqIndex = (dispLevelFreq - minFreq) / 25;
             if (dispTimeMode == DISP_60MIN)
@@ -2032,8 +2032,8 @@ namespace PW11G
                 chartSpect.ChartAreas[0].AxisX.Minimum = (logHourDisp * 60);
                 chartSpect.ChartAreas[0].AxisX.Maximum = (logHourDisp * 60) + 60;
 
-                freqStart = logHourDisp * 36000;
-                freqEnd = freqStart + 36000;
+                timeStart = logHourDisp * 36000;
+                timeEnd = timeStart + 36000;
             }
             else
             {
@@ -2044,8 +2044,8 @@ namespace PW11G
                 // In the first 10 minutes there is nothing earlier to load.
                 if (disp10MinPosi == 0)
                 {
-                    freqStart = 0;
-                    freqEnd = freqStart + 9000;
+                    timeStart = 0;
+                    timeEnd = timeStart + 9000;
                 }
                 else
                 {
@@ -2053,8 +2053,8 @@ namespace PW11G
                     // after (3000 and 12000 tenths). This lets the line run past both edges of the
                     // visible window. The first page cannot reach back, so it covers 0..15 minutes
                     // (9000).
-                    freqStart = (disp10MinPosi * 600) - 3000;
-                    freqEnd = freqStart + 12000;
+                    timeStart = (disp10MinPosi * 600) - 3000;
+                    timeEnd = timeStart + 12000;
                 }
             }
             // The width of all three overlaid areas is switched together, keyed on whether the X
@@ -2088,23 +2088,23 @@ namespace PW11G
             //グラフ追加
             int areaOk = 0;
             int tempLevel = 0;
-            double drawFreq = 0;
+            double drawTime = 0;
             bool BeDraw = false;
             for(int i = 0; i < listFreq.Count; i++)
             {
                 // The last matching sample before the window is remembered. It is added just once,
                 // ahead of the first in-window point, so the line enters from the left edge
                 // instead of starting in mid-air.
-                if (listTime[i] < freqStart)
+                if (listTime[i] < timeStart)
                 {
                     if (freqIndex == listFreq[i])
                     {
                         areaOk = 1;
-                        drawFreq = listTime[i] / 600.0;
+                        drawTime = listTime[i] / 600.0;
                         tempLevel = listLevel[i];
                     }
                 }
-                if ((freqStart < listTime[i]) && (listTime[i] <= freqEnd))
+                if ((timeStart < listTime[i]) && (listTime[i] <= timeEnd))
                 {
                     if (freqIndex == listFreq[i])
                     {
@@ -2122,22 +2122,22 @@ namespace PW11G
                         if (areaOk == 1)
                         {
                             areaOk = 2;
-                            chartSpect.Series[lvGraph].Points.AddXY(drawFreq, tempLevel);
+                            chartSpect.Series[lvGraph].Points.AddXY(drawTime, tempLevel);
                         }
-                        drawFreq = (listTime[i]) / 600.0;
-                        chartSpect.Series[lvGraph].Points.AddXY(drawFreq, listLevel[i]);
+                        drawTime = (listTime[i]) / 600.0;
+                        chartSpect.Series[lvGraph].Points.AddXY(drawTime, listLevel[i]);
 
                         BeDraw = true;
                     }
                 }
                 // The first matching sample after the window is added and the loop stops. That
                 // single point is enough to carry the line out past the right edge.
-                if ((freqEnd < listTime[i]))
+                if ((timeEnd < listTime[i]))
                 {
                     if (freqIndex == listFreq[i])
                     {
-                        drawFreq = listTime[i] / 600.0;
-                        chartSpect.Series[lvGraph].Points.AddXY(drawFreq, listLevel[i]);
+                        drawTime = listTime[i] / 600.0;
+                        chartSpect.Series[lvGraph].Points.AddXY(drawTime, listLevel[i]);
                         break;
                     }
                 }

@@ -1260,10 +1260,10 @@ namespace PW11G
             }
             else
             {
-                double rcvFreq;
+                double clickTime;
                 double rcvlevel;
                 //グラフ数値取得
-                rcvFreq = chartSpect.ChartAreas[0].AxisX.PixelPositionToValue(e.X);
+                clickTime = chartSpect.ChartAreas[0].AxisX.PixelPositionToValue(e.X);
                 rcvlevel = chartSpect.ChartAreas[0].AxisY.PixelPositionToValue(e.Y);
                 if (rcvlevel < 20 || 70 < rcvlevel)
                 {
@@ -1276,14 +1276,14 @@ namespace PW11G
                     tempPos = logHourDisp * 60;
                     // Clicks outside the page currently shown are ignored, whether that is the
                     // hour page or the 10-minute page.
-                    if (rcvFreq < tempPos || (tempPos + 60) < rcvFreq)
+                    if (clickTime < tempPos || (tempPos + 60) < clickTime)
                     {
                         return;
                     }
                 }
                 else
                 {
-                    if (rcvFreq < disp10MinPosi || (disp10MinPosi + 10) < rcvFreq)
+                    if (clickTime < disp10MinPosi || (disp10MinPosi + 10) < clickTime)
                     {
                         return;
                     }
@@ -1291,7 +1291,7 @@ namespace PW11G
                 // freqIndex here is the slot index of the selected frequency, not a remainder. The
                 // time view shows only samples for that one frequency.
                 freqIndex = (dispLevelFreq - minFreq)/25;
-                rcvFreq = rcvFreq * 600;
+                clickTime = clickTime * 600;
 
                 
                 //配列から探す
@@ -1307,7 +1307,7 @@ namespace PW11G
                 {
                     // The clicked minute is converted to tenths. The search takes the first sample
                     // of the selected frequency that comes after that time.
-                    if (rcvFreq < listTime[loopCount])
+                    if (clickTime < listTime[loopCount])
                     {
                         if (freqIndex == listFreq[loopCount])
                         {

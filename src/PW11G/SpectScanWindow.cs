@@ -1730,16 +1730,16 @@ namespace PW11G
                 stepButton2.Enabled = true;
 
                 //表示中のグラフがあったら再表示
-                double tempValue = 0;
+                double selectFreq = 0;
                 double  leftFreq = 0;
                 double  rightFreq = 0;
 
-                tempValue = Convert.ToDouble(selectGraph.Text);
+                selectFreq = Convert.ToDouble(selectGraph.Text);
                 leftFreq = Convert.ToDouble(startFreq.Text);
                 rightFreq = Convert.ToDouble(endFreq.Text);
-                if ((leftFreq <= tempValue) && (tempValue <= rightFreq))
+                if ((leftFreq <= selectFreq) && (selectFreq <= rightFreq))
                 {
-                    dispRcvLevel((int)(tempValue * 1000));
+                    dispRcvLevel((int)(selectFreq * 1000));
                 }
             }
             startButton.Enabled = true;
@@ -1774,14 +1774,14 @@ namespace PW11G
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
 
-                string tempMessage;
+                string fileName;
                 string readMessage;
-                tempMessage = openFileDialog1.FileName;
+                fileName = openFileDialog1.FileName;
 
                 try
                 {
                     //ファイルが開けるか確認
-                    using (System.IO.Stream fs = System.IO.File.OpenRead(tempMessage))
+                    using (System.IO.Stream fs = System.IO.File.OpenRead(fileName))
                     {
                         fs.Close();
                     }
@@ -1792,7 +1792,7 @@ namespace PW11G
                 }
 
                 //テキストファイルを開く
-                StreamReader sr = new StreamReader(tempMessage);
+                StreamReader sr = new StreamReader(fileName);
 
                 readMessage = sr.ReadLine();//ヘッダー
 
@@ -2206,24 +2206,24 @@ namespace PW11G
             btnZoonOut.Enabled = true;
             btnZoomIn.Enabled = false;
             dispTimeMode = DISP_10MIN;
-            double temp = chartSpect.ChartAreas[0].CursorX.Position;
-            if (0 < temp)
+            double cursorPos = chartSpect.ChartAreas[0].CursorX.Position;
+            if (0 < cursorPos)
             {
                 // A cursor exactly on an hour boundary, other than at the left edge, is moved back
                 // one minute. This keeps the zoomed 10-minute page inside the hour currently
                 // shown. For example, a cursor at 120 on the 60..120 page opens page 110 instead
                 // of 120.
-                if ((temp % 60) == 0)
+                if ((cursorPos % 60) == 0)
                 {
-                    if (temp != chartSpect.ChartAreas[0].AxisX.Minimum)
+                    if (cursorPos != chartSpect.ChartAreas[0].AxisX.Minimum)
                     {
-                        temp -= 1;
+                        cursorPos -= 1;
                     }
                 }
             }
             // The cursor position is floored to a multiple of 10 minutes to get the page start.
             // For example, 37.4 becomes 30.
-            int newPos = (int)(temp / 10);
+            int newPos = (int)(cursorPos / 10);
             newPos = newPos * 10;
             if (newPos < 0)
             {

@@ -1650,19 +1650,19 @@ namespace PW11G
 
                     DateTime now = DateTime.Now;
                     string fileName = "spectLog-" + now.Year.ToString("D2") + now.Month.ToString("D2") + now.Day.ToString("D2") + now.Hour.ToString("D2") + now.Minute.ToString("D2");
-                    string fileName2 = filePath + "\\" + fileName + ".csv";
+                    string newFilePath = filePath + "\\" + fileName + ".csv";
 
                     //ファイルが存在しているかチェック
                     for (; ; )
                     {
-                        if (File.Exists(fileName2) == false)
+                        if (File.Exists(newFilePath) == false)
                         {
                             // From here on, filePath holds the full path of the new log file
                             // rather than the folder. drawChart appends to this path.
-                            filePath = fileName2;
+                            filePath = newFilePath;
                             break;
                         }
-                        fileName2 = filePath + "\\" + fileName + "_" + count.ToString("D") + ".csv";
+                        newFilePath = filePath + "\\" + fileName + "_" + count.ToString("D") + ".csv";
                         count += 1;
                     }
                     // The header line is what openLog_Click requires as the first line of any log

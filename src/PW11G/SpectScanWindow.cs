@@ -1270,13 +1270,13 @@ namespace PW11G
                     return;
                 }
 
-                int freqIndex, tempPos;
+                int freqIndex, pageStart;
                 if (dispTimeMode == DISP_60MIN)
                 {
-                    tempPos = logHourDisp * 60;
+                    pageStart = logHourDisp * 60;
                     // Clicks outside the page currently shown are ignored, whether that is the
                     // hour page or the 10-minute page.
-                    if (clickTime < tempPos || (tempPos + 60) < clickTime)
+                    if (clickTime < pageStart || (pageStart + 60) < clickTime)
                     {
                         return;
                     }

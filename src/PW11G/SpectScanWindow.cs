@@ -53,7 +53,7 @@ namespace PW11G
 
         private int logHourCount;
         private int logHourDisp;
-        private int disp10MicPosi;
+        private int disp10MinPosi;
 
         //グラフ表示状態
         private int lastStepMode; //0:25kHzstep 1:125kHzStep
@@ -471,21 +471,21 @@ namespace PW11G
             }
             // This converts a frequency in kHz to a slot index. For example, 806000 gives (806000
             // - 805750) / 25 = 10. A value of -1 means nothing is selected and clears the display.
-            int rcvFreq = (freq - minFreq)/ 25;
+            int freqIndex = (freq - minFreq)/ 25;
             if (readLogComp == false)
             {
                 // Live mode shows the current level and log mode shows the maximum. Negative
                 // values are not shown and leave the previous text in place.
-                if (0 <= rcvLevelNow[rcvFreq])
+                if (0 <= rcvLevelNow[freqIndex])
                 {
-                    rcvLevelText.Text = rcvLevelNow[rcvFreq].ToString("D");
+                    rcvLevelText.Text = rcvLevelNow[freqIndex].ToString("D");
                 }
             }
             else
             {
-                if (0 <= rcvLevelMax[rcvFreq])
+                if (0 <= rcvLevelMax[freqIndex])
                 {
-                    rcvLevelText.Text = rcvLevelMax[rcvFreq].ToString("D");
+                    rcvLevelText.Text = rcvLevelMax[freqIndex].ToString("D");
                 }
             }
         }
@@ -1260,38 +1260,38 @@ namespace PW11G
             }
             else
             {
-                double rcvFreq;
+                double clickTime;
                 double rcvlevel;
                 //グラフ数値取得
-                rcvFreq = chartSpect.ChartAreas[0].AxisX.PixelPositionToValue(e.X);
+                clickTime = chartSpect.ChartAreas[0].AxisX.PixelPositionToValue(e.X);
                 rcvlevel = chartSpect.ChartAreas[0].AxisY.PixelPositionToValue(e.Y);
                 if (rcvlevel < 20 || 70 < rcvlevel)
                 {
                     return;
                 }
 
-                int amari, tempPos;
+                int freqIndex, pageStart;
                 if (dispTimeMode == DISP_60MIN)
                 {
-                    tempPos = logHourDisp * 60;
+                    pageStart = logHourDisp * 60;
                     // Clicks outside the page currently shown are ignored, whether that is the
                     // hour page or the 10-minute page.
-                    if (rcvFreq < tempPos || (tempPos + 60) < rcvFreq)
+                    if (clickTime < pageStart || (pageStart + 60) < clickTime)
                     {
                         return;
                     }
                 }
                 else
                 {
-                    if (rcvFreq < disp10MicPosi || (disp10MicPosi + 10) < rcvFreq)
+                    if (clickTime < disp10MinPosi || (disp10MinPosi + 10) < clickTime)
                     {
                         return;
                     }
                 }
-                // amari here is the slot index of the selected frequency, not a remainder. The
+                // freqIndex here is the slot index of the selected frequency, not a remainder. The
                 // time view shows only samples for that one frequency.
-                amari = (dispLevelFreq - minFreq)/25;
-                rcvFreq = rcvFreq * 600;
+                freqIndex = (dispLevelFreq - minFreq)/25;
+                clickTime = clickTime * 600;
 
                 
                 //配列から探す
@@ -1307,9 +1307,9 @@ namespace PW11G
                 {
                     // The clicked minute is converted to tenths. The search takes the first sample
                     // of the selected frequency that comes after that time.
-                    if (rcvFreq < listTime[loopCount])
+                    if (clickTime < listTime[loopCount])
                     {
-                        if (amari == listFreq[loopCount])
+                        if (freqIndex == listFreq[loopCount])
                         {
                             break;
                         }
@@ -1330,7 +1330,7 @@ namespace PW11G
                     while (true)
                     {
                         loopCount--;
-                        if (amari == listFreq[loopCount])
+                        if (freqIndex == listFreq[loopCount])
                         {
                             break;
                         }
@@ -1383,13 +1383,13 @@ namespace PW11G
                 // none earlier, the text and cursor are left unchanged.
                 if (0 < dispLevelTime)
                 {
-                    int amari = (dispLevelFreq - minFreq) / 25;
+                    int freqIndex = (dispLevelFreq - minFreq) / 25;
                     dispLevelTime--;
 
                     //配列から探す
                     for (int i = dispLevelTime; 0 <= i; i--)
                     {
-                        if (amari == listFreq[i])
+                        if (freqIndex == listFreq[i])
                         {
                             //選択時間カーソル移動
                             int tempTime = listTime[i] / 600;
@@ -1441,7 +1441,7 @@ namespace PW11G
             }
             else
             {
-                int amari = (dispLevelFreq - minFreq) / 25;
+                int freqIndex = (dispLevelFreq - minFreq) / 25;
                 // The cursor moves to the next sample of the selected frequency. If there is none
                 // later, it stays where it was.
                 if (dispLevelTime < (listTime.Count - 1))
@@ -1452,7 +1452,7 @@ namespace PW11G
 
                     for (int i = dispLevelTime; i < listTime.Count; i++)
                     {
-                        if (amari == listFreq[i])
+                        if (freqIndex == listFreq[i])
                         {
                             //選択時間カーソル移動
                             int tempTime = listTime[i] / 600;
@@ -1509,21 +1509,21 @@ namespace PW11G
             {
 
                 //グラフ追加
-                int amari = (dispLevelFreq - minFreq) / 25;
+                int freqIndex = (dispLevelFreq - minFreq) / 25;
                 // The cursor starts at the first sample of the selected frequency. It stays at -1
                 // if that frequency was never received.
                 dispLevelTime = -1;
-                double drawFreq;
+                double drawTime;
                 for (int i = 0; i < listFreq.Count; i++)
                 {
-                    if (amari == listFreq[i])
+                    if (freqIndex == listFreq[i])
                     {
                         if (dispLevelTime == -1)
                         {
                             dispLevelTime = i;
                         }
-                        drawFreq = listTime[i] / 600.0;
-                        chartSpect.Series[lvGraph].Points.AddXY(drawFreq, listLevel[i]);
+                        drawTime = listTime[i] / 600.0;
+                        chartSpect.Series[lvGraph].Points.AddXY(drawTime, listLevel[i]);
                     }
                 }
 
@@ -1650,19 +1650,19 @@ namespace PW11G
 
                     DateTime now = DateTime.Now;
                     string fileName = "spectLog-" + now.Year.ToString("D2") + now.Month.ToString("D2") + now.Day.ToString("D2") + now.Hour.ToString("D2") + now.Minute.ToString("D2");
-                    string fileName2 = filePath + "\\" + fileName + ".csv";
+                    string newFilePath = filePath + "\\" + fileName + ".csv";
 
                     //ファイルが存在しているかチェック
                     for (; ; )
                     {
-                        if (File.Exists(fileName2) == false)
+                        if (File.Exists(newFilePath) == false)
                         {
                             // From here on, filePath holds the full path of the new log file
                             // rather than the folder. drawChart appends to this path.
-                            filePath = fileName2;
+                            filePath = newFilePath;
                             break;
                         }
-                        fileName2 = filePath + "\\" + fileName + "_" + count.ToString("D") + ".csv";
+                        newFilePath = filePath + "\\" + fileName + "_" + count.ToString("D") + ".csv";
                         count += 1;
                     }
                     // The header line is what openLog_Click requires as the first line of any log
@@ -1730,16 +1730,16 @@ namespace PW11G
                 stepButton2.Enabled = true;
 
                 //表示中のグラフがあったら再表示
-                double tempValue = 0;
+                double selectFreq = 0;
                 double  leftFreq = 0;
                 double  rightFreq = 0;
 
-                tempValue = Convert.ToDouble(selectGraph.Text);
+                selectFreq = Convert.ToDouble(selectGraph.Text);
                 leftFreq = Convert.ToDouble(startFreq.Text);
                 rightFreq = Convert.ToDouble(endFreq.Text);
-                if ((leftFreq <= tempValue) && (tempValue <= rightFreq))
+                if ((leftFreq <= selectFreq) && (selectFreq <= rightFreq))
                 {
-                    dispRcvLevel((int)(tempValue * 1000));
+                    dispRcvLevel((int)(selectFreq * 1000));
                 }
             }
             startButton.Enabled = true;
@@ -1774,14 +1774,14 @@ namespace PW11G
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
 
-                string tempMessage;
+                string fileName;
                 string readMessage;
-                tempMessage = openFileDialog1.FileName;
+                fileName = openFileDialog1.FileName;
 
                 try
                 {
                     //ファイルが開けるか確認
-                    using (System.IO.Stream fs = System.IO.File.OpenRead(tempMessage))
+                    using (System.IO.Stream fs = System.IO.File.OpenRead(fileName))
                     {
                         fs.Close();
                     }
@@ -1792,7 +1792,7 @@ namespace PW11G
                 }
 
                 //テキストファイルを開く
-                StreamReader sr = new StreamReader(tempMessage);
+                StreamReader sr = new StreamReader(fileName);
 
                 readMessage = sr.ReadLine();//ヘッダー
 
@@ -1978,15 +1978,15 @@ namespace PW11G
             }
             else
             {
-                disp10MicPosi += 10;
+                disp10MinPosi += 10;
                 // This uses the same last-page limit as the zoom-in handler. The hour index is
                 // recomputed so that zooming back out lands on the hour containing this page.
-                if ((logHourCount*60 + 50) <= disp10MicPosi)
+                if ((logHourCount*60 + 50) <= disp10MinPosi)
                 {
                     nextPage.Enabled = false;
                 }
                 backPage.Enabled = true;
-                logHourDisp = disp10MicPosi / 60;
+                logHourDisp = disp10MinPosi / 60;
             }
             drawTimeLog();
         }
@@ -2007,13 +2007,13 @@ namespace PW11G
             }
             else
             {
-                disp10MicPosi -= 10;
-                if (disp10MicPosi <= 0)
+                disp10MinPosi -= 10;
+                if (disp10MinPosi <= 0)
                 {
                     backPage.Enabled = false;
                 }
                 nextPage.Enabled = true;
-                logHourDisp = disp10MicPosi / 60;
+                logHourDisp = disp10MinPosi / 60;
             }
             drawTimeLog();
         }
@@ -2021,31 +2021,31 @@ namespace PW11G
         //ログ表示
         void drawTimeLog()
         {
-            int freqStart;
-            int amari;
-            int freqEnd;
+            int timeStart;
+            int freqIndex;
+            int timeEnd;
             //X軸最小最大設定
-            amari = (dispLevelFreq - minFreq) / 25;
+            freqIndex = (dispLevelFreq - minFreq) / 25;
             if (dispTimeMode == DISP_60MIN)
             {
                 chartSpect.ChartAreas[0].AxisX.ScaleView.Position = (logHourDisp * 60);
                 chartSpect.ChartAreas[0].AxisX.Minimum = (logHourDisp * 60);
                 chartSpect.ChartAreas[0].AxisX.Maximum = (logHourDisp * 60) + 60;
 
-                freqStart = logHourDisp * 36000;
-                freqEnd = freqStart + 36000;
+                timeStart = logHourDisp * 36000;
+                timeEnd = timeStart + 36000;
             }
             else
             {
-                chartSpect.ChartAreas[0].AxisX.ScaleView.Position = disp10MicPosi;
-                chartSpect.ChartAreas[0].AxisX.Minimum = disp10MicPosi;
-                chartSpect.ChartAreas[0].AxisX.Maximum = (disp10MicPosi + 10);
+                chartSpect.ChartAreas[0].AxisX.ScaleView.Position = disp10MinPosi;
+                chartSpect.ChartAreas[0].AxisX.Minimum = disp10MinPosi;
+                chartSpect.ChartAreas[0].AxisX.Maximum = (disp10MinPosi + 10);
 
                 // In the first 10 minutes there is nothing earlier to load.
-                if (disp10MicPosi == 0)
+                if (disp10MinPosi == 0)
                 {
-                    freqStart = 0;
-                    freqEnd = freqStart + 9000;
+                    timeStart = 0;
+                    timeEnd = timeStart + 9000;
                 }
                 else
                 {
@@ -2053,8 +2053,8 @@ namespace PW11G
                     // after (3000 and 12000 tenths). This lets the line run past both edges of the
                     // visible window. The first page cannot reach back, so it covers 0..15 minutes
                     // (9000).
-                    freqStart = (disp10MicPosi * 600) - 3000;
-                    freqEnd = freqStart + 12000;
+                    timeStart = (disp10MinPosi * 600) - 3000;
+                    timeEnd = timeStart + 12000;
                 }
             }
             // The width of all three overlaid areas is switched together, keyed on whether the X
@@ -2088,32 +2088,32 @@ namespace PW11G
             //グラフ追加
             int areaOk = 0;
             int tempLevel = 0;
-            double drawFreq = 0;
+            double drawTime = 0;
             bool BeDraw = false;
             for(int i = 0; i < listFreq.Count; i++)
             {
                 // The last matching sample before the window is remembered. It is added just once,
                 // ahead of the first in-window point, so the line enters from the left edge
                 // instead of starting in mid-air.
-                if (listTime[i] < freqStart)
+                if (listTime[i] < timeStart)
                 {
-                    if (amari == listFreq[i])
+                    if (freqIndex == listFreq[i])
                     {
                         areaOk = 1;
-                        drawFreq = listTime[i] / 600.0;
+                        drawTime = listTime[i] / 600.0;
                         tempLevel = listLevel[i];
                     }
                 }
-                if ((freqStart < listTime[i]) && (listTime[i] <= freqEnd))
+                if ((timeStart < listTime[i]) && (listTime[i] <= timeEnd))
                 {
-                    if (amari == listFreq[i])
+                    if (freqIndex == listFreq[i])
                     {
                         // After paging, dispLevelTime is -1 only if it was reset earlier. In that
                         // case the first sample after the page start becomes the new cursor
                         // position.
                         if (dispLevelTime == -1)
                         {
-                            if (listTime[i] > (disp10MicPosi * 600))
+                            if (listTime[i] > (disp10MinPosi * 600))
                             {
                                 dispLevelTime = i;
                             }
@@ -2122,22 +2122,22 @@ namespace PW11G
                         if (areaOk == 1)
                         {
                             areaOk = 2;
-                            chartSpect.Series[lvGraph].Points.AddXY(drawFreq, tempLevel);
+                            chartSpect.Series[lvGraph].Points.AddXY(drawTime, tempLevel);
                         }
-                        drawFreq = (listTime[i]) / 600.0;
-                        chartSpect.Series[lvGraph].Points.AddXY(drawFreq, listLevel[i]);
+                        drawTime = (listTime[i]) / 600.0;
+                        chartSpect.Series[lvGraph].Points.AddXY(drawTime, listLevel[i]);
 
                         BeDraw = true;
                     }
                 }
                 // The first matching sample after the window is added and the loop stops. That
                 // single point is enough to carry the line out past the right edge.
-                if ((freqEnd < listTime[i]))
+                if ((timeEnd < listTime[i]))
                 {
-                    if (amari == listFreq[i])
+                    if (freqIndex == listFreq[i])
                     {
-                        drawFreq = listTime[i] / 600.0;
-                        chartSpect.Series[lvGraph].Points.AddXY(drawFreq, listLevel[i]);
+                        drawTime = listTime[i] / 600.0;
+                        chartSpect.Series[lvGraph].Points.AddXY(drawTime, listLevel[i]);
                         break;
                     }
                 }
@@ -2173,7 +2173,7 @@ namespace PW11G
             dispTimeMode = DISP_60MIN;
             // On zoom-out the hour page is chosen from the 10-minute page that was showing, so the
             // view stays on the same stretch of time.
-            logHourDisp = disp10MicPosi / 60;
+            logHourDisp = disp10MinPosi / 60;
             // With only one hour of data, neither paging direction is offered.
             if (logHourCount == 0)
             {
@@ -2206,32 +2206,32 @@ namespace PW11G
             btnZoonOut.Enabled = true;
             btnZoomIn.Enabled = false;
             dispTimeMode = DISP_10MIN;
-            double temp = chartSpect.ChartAreas[0].CursorX.Position;
-            if (0 < temp)
+            double cursorPos = chartSpect.ChartAreas[0].CursorX.Position;
+            if (0 < cursorPos)
             {
                 // A cursor exactly on an hour boundary, other than at the left edge, is moved back
                 // one minute. This keeps the zoomed 10-minute page inside the hour currently
                 // shown. For example, a cursor at 120 on the 60..120 page opens page 110 instead
                 // of 120.
-                if ((temp % 60) == 0)
+                if ((cursorPos % 60) == 0)
                 {
-                    if (temp != chartSpect.ChartAreas[0].AxisX.Minimum)
+                    if (cursorPos != chartSpect.ChartAreas[0].AxisX.Minimum)
                     {
-                        temp -= 1;
+                        cursorPos -= 1;
                     }
                 }
             }
             // The cursor position is floored to a multiple of 10 minutes to get the page start.
             // For example, 37.4 becomes 30.
-            int newPos = (int)(temp / 10);
+            int newPos = (int)(cursorPos / 10);
             newPos = newPos * 10;
             if (newPos < 0)
             {
                 newPos = 0;
             }
-            disp10MicPosi = newPos;
+            disp10MinPosi = newPos;
             // Back paging is offered only when the page does not start at zero.
-            if (disp10MicPosi == 0)
+            if (disp10MinPosi == 0)
             {
                 backPage.Enabled = false;
             }
@@ -2241,7 +2241,7 @@ namespace PW11G
             }
             // In 10-minute mode the last page starts 50 minutes into the final hour. logHourCount
             // * 60 + 50 is therefore the highest page start allowed.
-            if ((logHourCount * 60 + 50) <= disp10MicPosi)
+            if ((logHourCount * 60 + 50) <= disp10MinPosi)
             {
                 nextPage.Enabled = false;
             }

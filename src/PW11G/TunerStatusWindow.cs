@@ -78,7 +78,7 @@ namespace PW11G
         private Label TunerUnit1Channel;
         private Label TunerUnit1ChannelName;
         private Label TunerUnit1Group;
-        private Label Tuner１GroupName;
+        private Label TunerUnit1GroupName;
         private VerticalProgressBar TunerUnit1Beta;
         private VerticalProgressBar TunerUnit1Alpha;
         private Button ConnectButton;

@@ -550,12 +550,12 @@ namespace PW11G
                                                              }));
                 // Mic type is read from absolute offset 21, not from the offsets built up with
                 // additions used for the nearby fields.
-                int micTemp =  receive[21]; //Micタイプ
+                int micTypeNo =  receive[21]; //Micタイプ
 
                 // Invoke is used so the mic type text is set before the later queued updates run.
                 micType[unitNumber].Invoke(new Action(() =>
                                                       {
-                                                    switch (micTemp)     //Micタイプ
+                                                    switch (micTypeNo)     //Micタイプ
                                                     {
                                                         case 0:
                                                             micType[unitNumber].Text = "ハンド型";
@@ -580,7 +580,7 @@ namespace PW11G
                                                                  // The attenuator labels depend on the mic type: type
                                                                  // 0 uses one label pair, type 2 shows a dash, and
                                                                  // all other types use a second pair.
-                                                                 if (micTemp == 0x00)
+                                                                 if (micTypeNo == 0x00)
                                                                  {
                                                                      if (receive[1 + 1 + 8 + 1 + 1] == 0x00)
                                                                      {
@@ -591,7 +591,7 @@ namespace PW11G
                                                                          Attenates[ unitNumber ].Text = "高い";
                                                                      }
                                                                  }
-                                                                 else if (micTemp == 0x02)
+                                                                 else if (micTypeNo == 0x02)
                                                                  {
                                                                      Attenates[ unitNumber ].Text = "―";
                                                                  }
@@ -615,7 +615,7 @@ namespace PW11G
                                                                       // Type 2 has no sound-quality setting. For other
                                                                       // types the label pair depends on whether the type
                                                                       // is 0.
-                                                                      if (micTemp == 0x02)
+                                                                      if (micTypeNo == 0x02)
                                                                       {
                                                                           SoundQualities[unitNumber].Text = "―";
                                                                       }
@@ -623,7 +623,7 @@ namespace PW11G
                                                                       {
                                                                           if (receive[1 + 1+ 8 +1+1+1] == 0x00)
                                                                           {
-                                                                              if (micTemp == 0x00)
+                                                                              if (micTypeNo == 0x00)
                                                                               {
                                                                                   SoundQualities[unitNumber].Text = "ボーカル";
                                                                               }
@@ -634,7 +634,7 @@ namespace PW11G
                                                                           }
                                                                           else
                                                                           {
-                                                                              if (micTemp == 0x00)
+                                                                              if (micTypeNo == 0x00)
                                                                               {
                                                                                   SoundQualities[unitNumber].Text = "スピーチ";
                                                                               }

@@ -312,11 +312,11 @@ namespace PW11G
 
             int cnt = 0;
             int connectedUnitCnt = 0;
-            byte flag = 1;
+            byte flag = Consts.TunerUnit1;
 
             // Counts connected units and how many of them have reported a version; the version
             // menu is enabled only once every connected unit has answered.
-            for (int unitCnt = 0; (unitCnt < 4); ++unitCnt)
+            for (int unitCnt = 0; (unitCnt < Consts.MaxTunerUnits); ++unitCnt)
             {
                 if ((ConnectedTunerUnits & flag)!=0)
                 {

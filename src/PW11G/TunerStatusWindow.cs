@@ -543,7 +543,7 @@ namespace PW11G
                 ConnectButton.Enabled = false;
                 OpenChannelScan.Enabled = false;
                 OpenSpectrumScan.Enabled = false;
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < Consts.MaxTunerUnits; i++)
                 {
                     TunerUnits[i].Enabled = false;
                 }
@@ -795,8 +795,8 @@ namespace PW11G
 
                 // Bit n-1 of ConnectedTunerUnits marks unit n. For example, 0x05 sends the status
                 // command to units 1 and 3, and 0x0F sends it to all four.
-                byte bit = 1;
-                for (int i = 1; i <= 4; i++)
+                byte bit = Consts.TunerUnit1;
+                for (int i = 1; i <= Consts.MaxTunerUnits; i++)
                 {
                     if ((ConnectedTunerUnits & bit) != 0)
                     {

@@ -8,8 +8,8 @@ namespace PW11G
     /// </summary>
     public class errStatus : Form
     {
-        private Label[] syncErr = new Label[4];
-        private Label[] crcErr = new Label[4];
+        private Label[] syncErr = new Label[Consts.MaxTunerUnits];
+        private Label[] crcErr = new Label[Consts.MaxTunerUnits];
 
         public errStatus()
         {
@@ -20,7 +20,7 @@ namespace PW11G
             panel.Controls.Add(new Label() { Text = "", AutoSize = true }, 0, 0);
             panel.Controls.Add(new Label() { Text = "同期エラー", AutoSize = true }, 0, 1);
             panel.Controls.Add(new Label() { Text = "CRCエラー", AutoSize = true }, 0, 2);
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < Consts.MaxTunerUnits; i++)
             {
                 panel.Controls.Add(new Label() { Text = "ユニット" + (i + 1), AutoSize = true }, i + 1, 0);
                 syncErr[i] = new Label() { Text = "0", AutoSize = true };

@@ -577,9 +577,8 @@ namespace PW11G
             }
 
             SelectTunerWindow st = new SelectTunerWindow();
-            DialogResult addTunerRes = st.ShowDialog(this, mo);
 
-            if (addTunerRes == DialogResult.OK)
+            if (st.ShowDialog(this, mo) == DialogResult.OK)
             {
                 return st.PortName;
             }

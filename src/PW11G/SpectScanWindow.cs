@@ -1288,7 +1288,7 @@ namespace PW11G
                         return;
                     }
                 }
-                // freqIndex here is the slot index of the selected frequency, not a remainder. The
+                // freqIndex here is the slot index of the selected frequency. The
                 // time view shows only samples for that one frequency.
                 freqIndex = (dispLevelFreq - minFreq)/25;
                 clickTime = clickTime * 600;
